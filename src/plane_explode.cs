@@ -1,0 +1,42 @@
+using UnityEngine;
+
+[System.Serializable]
+public class plane_explode : MonoBehaviour {
+ public GameObject plane_body;
+ public GameObject crashingplane;
+ public GameObject bigfireball;
+ public float      distance_offsetx;
+ public float      distanceplanex;
+ public bool       flag;
+ public bool       rigidtruee;
+ 
+ public plane_explode (){
+  plane_body = GameObject.Find("");
+  crashingplane = GameObject.Find("");
+  bigfireball = GameObject.Find("");
+  distanceplanex = plane_body.transform.localPosition.x;
+  flag = true;
+  rigidtruee = true;
+ }
+ 
+ // Use this for initialization
+ void Start () {
+  flag = true;
+ }
+ 
+ /// <summary>
+ /// Any trigger contact removes the crashing plane and freezes this body against physics.
+ /// </summary>
+ public virtual void  OnTriggerEnter ( Collider  other  ){
+  Destroy(crashingplane.gameObject);
+  gameObject.GetComponent<Rigidbody>().isKinematic = true;
+ }
+ 
+ void Update () {
+  distanceplanex = plane_body.transform.localPosition.x;
+  // flag drops once plane_body passes crashingplane's x plus distance_offsetx; only Start sets it
+  // true again.
+  if (plane_body.transform.localPosition.x > crashingplane.transform.localPosition.x+distance_offsetx&&flag)
+   flag = false;
+ }
+}

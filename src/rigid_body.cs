@@ -1,0 +1,103 @@
+using UnityEngine;
+
+[System.Serializable]
+public class rigid_body : MonoBehaviour {
+ public GameObject main_approach_target;
+ public float      main_approach_target_value;
+ public float      main_approach_target_approach;
+ public GameObject bigfireball;
+ public GameObject para1;
+ public GameObject para2;
+ public GameObject para3;
+ public GameObject para1render;
+ public GameObject para2render;
+ public GameObject para3render;
+ public float      stopmotionAtY;
+ public float      speed;
+ public float      tempx;
+ public float      tempy;
+ public float      tempz;
+ public bool       singleshot;
+ public bool       flag;
+ 
+ public rigid_body (){
+  main_approach_target = GameObject.Find("");
+  main_approach_target_approach = 400f;
+  bigfireball = GameObject.Find("");
+  para1 = GameObject.Find("");
+  para2 = GameObject.Find("");
+  para3 = GameObject.Find("");
+  para1render = GameObject.Find("");
+  para2render = GameObject.Find("");
+  para3render = GameObject.Find("");
+  stopmotionAtY = 100f;
+  speed = 1f;
+  flag = true;
+ }
+ 
+ // Use this for initialization
+ void Start () {
+  // Movement works on these cached copies rather than reading the transform back.
+  tempx = transform.localPosition.x;
+  tempy = transform.localPosition.y;
+  tempz = transform.localPosition.z;
+ }
+ 
+ public virtual void  OnTriggerEnter ( Collider  other  ){
+ }
+ 
+ // Update is called once per frame
+ void Update () {
+  var status= true;
+  // Once singleshot is set, the whole crash sequence never runs again.
+  if (!singleshot) {
+   main_approach_target_value = main_approach_target.transform.localPosition.x;
+   // The descent starts when the target's local x passes main_approach_target_approach, 400 by
+   // default.
+   if (flag==status&&main_approach_target.transform.localPosition.x>main_approach_target_approach)
+    flag = false;
+   if (!flag) {
+    // Moves diagonally: at speed 1, one unit right and one down each second.
+    tempx += Time.deltaTime*speed;
+    tempy -= Time.deltaTime*speed;
+    // Keeps moving until local y reaches stopmotionAtY, 100 by default.
+    if (stopmotionAtY<transform.localPosition.y&&!flag) {
+     float newX = tempx;
+     Vector3 tempVar=transform.localPosition;
+     tempVar.x=newX;
+     transform.localPosition=tempVar;
+     float newY = tempy;
+     Vector3 tempVar1=transform.localPosition;
+     tempVar1.y=newY;
+     transform.localPosition=tempVar1;
+    }
+    else {
+     // The drop then runs once: parachutes go to fixed heights, the fireball moves to y 0, and
+     // singleshot locks it.
+     flag = true;
+     float newY1 = 297.8049f;
+     Vector3 tempVar2=para1.transform.localPosition;
+     tempVar2.y=newY1;
+     para1.transform.localPosition=tempVar2;
+     float newY2 = 282.02f;
+     Vector3 tempVar3=para2.transform.localPosition;
+     tempVar3.y=newY2;
+     para2.transform.localPosition=tempVar3;
+     float newY3 = 271.3f;
+     Vector3 tempVar4=para3.transform.localPosition;
+     tempVar4.y=newY3;
+     para3.transform.localPosition=tempVar4;
+     // Clearing isKinematic lets gravity take the parachutes.
+     para1.GetComponent<Rigidbody>().isKinematic = false;
+     para2.GetComponent<Rigidbody>().isKinematic = false;
+     para3.GetComponent<Rigidbody>().isKinematic = false;
+     int newY4 = 0;
+     Vector3 tempVar5=bigfireball.transform.localPosition;
+     tempVar5.y=newY4;
+     bigfireball.transform.localPosition=tempVar5;
+     singleshot = true;
+    }
+   }
+  }
+ }
+}

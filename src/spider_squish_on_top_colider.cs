@@ -1,0 +1,52 @@
+using Boo.Lang;
+using UnityEngine;
+
+[System.Serializable]
+public class spider_squish_on_top_colider : MonoBehaviour {
+	public GameObject destroy1 = GameObject.Find("");
+	public GameObject object_enable = GameObject.Find("");
+	public float isdoomed;
+	public AudioClip explodeSound;
+
+	public void Start()
+	{
+	}
+
+	public void OnTriggerEnter(Collider other)
+	{
+		// Only the first trigger starts the squash and plays the sound.
+		if (isdoomed == 0)
+		{
+			isdoomed = 1;
+			AudioSource.PlayClipAtPoint(explodeSound, transform.position);
+		}
+	}
+
+	public void Update()
+	{
+		if (isdoomed != 0 && isdoomed < 2)
+			isdoomed = isdoomed + Time.deltaTime;
+		if (isdoomed > 1)
+		{
+			float tempsize = 0;
+			// Flattens y as the timer passes 1, e.g. isdoomed 1.1 gives a y scale of 0.5.
+			tempsize = 1f - ((isdoomed - 1) * 5);
+			float yscale = tempsize;
+			Vector3 temvec = transform.localScale;
+			temvec.y = yscale;
+			transform.localScale = temvec;
+		}
+
+		// Half a second after contact, removes destroy1 and itself and reveals object_enable.
+		// Destroy is deferred, so the last line still runs.
+		if (!(isdoomed > 1.5f))
+			return;
+		Destroy(destroy1);
+		Destroy(gameObject);
+		object_enable.renderer.enabled = true;
+	}
+
+	public void Main()
+	{
+	}
+}

@@ -1,0 +1,755 @@
+using UnityEngine;
+/// <summary>
+/// Builds the top-ten table at scene start. It seeds defaults on first run, then copies the ten
+/// stored names and scores into their UI Text objects.
+/// </summary>
+[System.Serializable]
+public class switch_start_score : MonoBehaviour
+{
+	public GameObject top_ten_z_focus = GameObject.Find("");
+	public GameObject scr1 = GameObject.Find("");
+	public GameObject scr2 = GameObject.Find("");
+	public GameObject scr3 = GameObject.Find("");
+	public GameObject scr4 = GameObject.Find("");
+	public GameObject scr5 = GameObject.Find("");
+	public GameObject scr6 = GameObject.Find("");
+	public GameObject scr7 = GameObject.Find("");
+	public GameObject scr8 = GameObject.Find("");
+	public GameObject scr9 = GameObject.Find("");
+	public GameObject scr10 = GameObject.Find("");
+	public GameObject nam1 = GameObject.Find("");
+	public GameObject nam2 = GameObject.Find("");
+	public GameObject nam3 = GameObject.Find("");
+	public GameObject nam4 = GameObject.Find("");
+	public GameObject nam5 = GameObject.Find("");
+	public GameObject nam6 = GameObject.Find("");
+	public GameObject nam7 = GameObject.Find("");
+	public GameObject nam8 = GameObject.Find("");
+	public GameObject nam9 = GameObject.Find("");
+	public GameObject nam10 = GameObject.Find("");
+	public GameObject btn1_mov = GameObject.Find("");
+	public GameObject btn2_mov = GameObject.Find("");
+	public GameObject btn3_mov = GameObject.Find("");
+	public GameObject btn4_mov = GameObject.Find("");
+	public GameObject sprite1_mov = GameObject.Find("");
+	public float btn1tmp = 0f;
+	public float btn2tmp = 0f;
+	public float btn3tmp = 0f;
+	public float btn4tmp = 0f;
+	public float spritetmp = 0f;
+	public AudioClip Soundtohear;
+	public AudioClip Soundtohear2;
+	public bool setscorestsg = false;
+	public float timer = 0f;
+	public int tsgscore = 0;
+	public virtual void Start()
+	{
+		// Records each button's starting local y. Nothing in this class reads these values.
+		btn1tmp = btn1_mov.transform.localPosition.y;
+		btn2tmp = btn2_mov.transform.localPosition.y;
+		btn3tmp = btn3_mov.transform.localPosition.y;
+		btn4tmp = btn4_mov.transform.localPosition.y;
+		tsgscore = PlayerPrefs.GetInt("intscore1");
+		// A missing key reads back as 0, so an empty first slot means nothing is stored yet.
+		// Setting setscorestsg in the inspector forces a reseed. Either way, all ten slots are
+		// overwritten, not just the empty ones.
+		if (PlayerPrefs.GetInt("intscore1") == 0 || setscorestsg)
+		{
+			PlayerPrefs.SetInt("intscore1", 2484000);
+			PlayerPrefs.SetInt("intscore2", 1078000);
+			PlayerPrefs.SetInt("intscore3", 874350);
+			PlayerPrefs.SetInt("intscore4", 632400);
+			PlayerPrefs.SetInt("intscore5", 472120);
+			PlayerPrefs.SetInt("intscore6", 36000);
+			PlayerPrefs.SetInt("intscore7", 18000);
+			PlayerPrefs.SetInt("intscore8", 12450);
+			PlayerPrefs.SetInt("intscore9", 8400);
+			PlayerPrefs.SetInt("intscore10", 2400);
+			PlayerPrefs.SetString("stringscore1", "Tilly Brook");
+			PlayerPrefs.SetString("stringscore2", "Oscar Fenwick");
+			PlayerPrefs.SetString("stringscore3", "Nadia Quell");
+			PlayerPrefs.SetString("stringscore4", "Hugo Marsh");
+			PlayerPrefs.SetString("stringscore5", "Ivy Lander");
+			PlayerPrefs.SetString("stringscore6", "Felix Thorne");
+			PlayerPrefs.SetString("stringscore7", "Lena Crowe");
+			PlayerPrefs.SetString("stringscore8", "Owen Hartley");
+			PlayerPrefs.SetString("stringscore9", "Ruby Calder");
+			PlayerPrefs.SetString("stringscore10", "Theo Ashby");
+			// Writes the seeded table to disk now, so it survives even if the app exits before
+			// Unity's own save.
+			PlayerPrefs.Save();
+		}
+		nam1.GetComponent<UnityEngine.UI.Text>().text = PlayerPrefs.GetString("stringscore1");
+		nam2.GetComponent<UnityEngine.UI.Text>().text = PlayerPrefs.GetString("stringscore2");
+		nam3.GetComponent<UnityEngine.UI.Text>().text = PlayerPrefs.GetString("stringscore3");
+		nam4.GetComponent<UnityEngine.UI.Text>().text = PlayerPrefs.GetString("stringscore4");
+		nam5.GetComponent<UnityEngine.UI.Text>().text = PlayerPrefs.GetString("stringscore5");
+		nam6.GetComponent<UnityEngine.UI.Text>().text = PlayerPrefs.GetString("stringscore6");
+		nam7.GetComponent<UnityEngine.UI.Text>().text = PlayerPrefs.GetString("stringscore7");
+		nam8.GetComponent<UnityEngine.UI.Text>().text = PlayerPrefs.GetString("stringscore8");
+		nam9.GetComponent<UnityEngine.UI.Text>().text = PlayerPrefs.GetString("stringscore9");
+		nam10.GetComponent<UnityEngine.UI.Text>().text = PlayerPrefs.GetString("stringscore10");
+		// Each of the ten blocks below zero-pads a score on the left to at least 8 characters. For
+		// example, 874350 becomes "00874350". Values that already have 8 or more digits are shown
+		// unchanged.
+		var tmpscore = 0;
+		string tmpscorestg = "";
+		tmpscore = PlayerPrefs.GetInt("intscore1");
+		tmpscorestg = tmpscore.ToString();
+		while (tmpscorestg.Length < 8)
+		{
+			tmpscorestg = "0" + tmpscorestg;
+		}
+		;
+		scr1.GetComponent<UnityEngine.UI.Text>().text = tmpscorestg;
+		tmpscore = PlayerPrefs.GetInt("intscore2");
+		tmpscorestg = tmpscore.ToString();
+		while (tmpscorestg.Length < 8)
+		{
+			tmpscorestg = "0" + tmpscorestg;
+		}
+		;
+		scr2.GetComponent<UnityEngine.UI.Text>().text = tmpscorestg;
+		tmpscore = PlayerPrefs.GetInt("intscore3");
+		tmpscorestg = tmpscore.ToString();
+		while (tmpscorestg.Length < 8)
+		{
+			tmpscorestg = "0" + tmpscorestg;
+		}
+		;
+		scr3.GetComponent<UnityEngine.UI.Text>().text = tmpscorestg;
+		tmpscore = PlayerPrefs.GetInt("intscore4");
+		tmpscorestg = tmpscore.ToString();
+		while (tmpscorestg.Length < 8)
+		{
+			tmpscorestg = "0" + tmpscorestg;
+		}
+		;
+		scr4.GetComponent<UnityEngine.UI.Text>().text = tmpscorestg;
+		tmpscore = PlayerPrefs.GetInt("intscore5");
+		tmpscorestg = tmpscore.ToString();
+		while (tmpscorestg.Length < 8)
+		{
+			tmpscorestg = "0" + tmpscorestg;
+		}
+		;
+		scr5.GetComponent<UnityEngine.UI.Text>().text = tmpscorestg;
+		tmpscore = PlayerPrefs.GetInt("intscore6");
+		tmpscorestg = tmpscore.ToString();
+		while (tmpscorestg.Length < 8)
+		{
+			tmpscorestg = "0" + tmpscorestg;
+		}
+		;
+		scr6.GetComponent<UnityEngine.UI.Text>().text = tmpscorestg;
+		tmpscore = PlayerPrefs.GetInt("intscore7");
+		tmpscorestg = tmpscore.ToString();
+		while (tmpscorestg.Length < 8)
+		{
+			tmpscorestg = "0" + tmpscorestg;
+		}
+		;
+		scr7.GetComponent<UnityEngine.UI.Text>().text = tmpscorestg;
+		tmpscore = PlayerPrefs.GetInt("intscore8");
+		tmpscorestg = tmpscore.ToString();
+		while (tmpscorestg.Length < 8)
+		{
+			tmpscorestg = "0" + tmpscorestg;
+		}
+		;
+		scr8.GetComponent<UnityEngine.UI.Text>().text = tmpscorestg;
+		tmpscore = PlayerPrefs.GetInt("intscore9");
+		tmpscorestg = tmpscore.ToString();
+		while (tmpscorestg.Length < 8)
+		{
+			tmpscorestg = "0" + tmpscorestg;
+		}
+		;
+		scr9.GetComponent<UnityEngine.UI.Text>().text = tmpscorestg;
+		tmpscore = PlayerPrefs.GetInt("intscore10");
+		tmpscorestg = tmpscore.ToString();
+		while (tmpscorestg.Length < 8)
+		{
+			tmpscorestg = "0" + tmpscorestg;
+		}
+		;
+		scr10.GetComponent<UnityEngine.UI.Text>().text = tmpscorestg;
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+
+}
+[System.Serializable]
+public class ifappleaddalaiesing : MonoBehaviour
+{
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+	}
+
+	public virtual void Main()
+	{
+	}
+
+}
+[System.Serializable]
+public class analog_fast : MonoBehaviour
+{
+	public GameObject mssg_tsg = GameObject.Find("");
+	public GameObject targeted = GameObject.Find("");
+	public GameObject speedup = GameObject.Find("");
+	public string joypad_string_data = "none.";
+	public GameObject analog_stick = GameObject.Find("");
+	public GameObject analog_button = GameObject.Find("");
+	public GameObject analog_xaxis = GameObject.Find("");
+	public GameObject analog_yaxis = GameObject.Find("");
+	public GameObject analog_bpress = GameObject.Find("");
+	public GameObject show_touch_nummbers = GameObject.Find("");
+	public Animator Anim_speedup;
+	public Animator Anim_target;
+	public float timetemp = 0f;
+	public int timecount = 0;
+	public int offsety = 0;
+	public int offsetx = 0;
+	public int offsetz = 0;
+	public int xpos = 0;
+	public int ypos = 0;
+	public int touchpad = 0;
+	public float sequence1 = 0f;
+	public bool speedtest_pressedflag = false;
+	public bool targettest_pressedflag = false;
+	public bool UseMouseInstead = true;
+	public bool troubleshooting = true;
+	public bool fps = true;
+	public GameObject fps_test = GameObject.Find("");
+	public GameObject troubleshootingX = GameObject.Find("");
+	public GameObject troubleshootingY = GameObject.Find("");
+	public int tpos = 0;
+	public int tpos2 = 0;
+	public int tpos3 = 0;
+	public int ttx = 0;
+	public int tty = 0;
+	public GameObject refCanvas = GameObject.Find("");
+	public GameObject upbuttonwiggle = GameObject.Find("");
+	public GameObject downbuttonwiggle = GameObject.Find("");
+	public GameObject leftbuttonwiggle = GameObject.Find("");
+	public GameObject rightbuttonwiggle = GameObject.Find("");
+	public GameObject firebuttonwiggle = GameObject.Find("");
+	public virtual void Start()
+	{
+		// A stored FPS of 1 can only switch the counter on. When the key is absent, fps keeps its
+		// inspector value.
+		if (PlayerPrefs.GetInt("FPS") == 1)
+			fps = true;
+		timetemp = Time.deltaTime;
+		// The stick, fire and bonus hit areas below use fixed pixel coordinates, and they match
+		// this 480x320 screen.
+		Screen.SetResolution(480, 320, true);
+		var vec3_1 = new Vector3(0, 0);
+		vec3_1 = troubleshootingX.transform.localPosition;
+		// Parks the troubleshooting markers at -600, away from the visible area, until Update
+		// moves them.
+		vec3_1.x = -600;
+		troubleshootingX.transform.localPosition = vec3_1;
+		vec3_1 = troubleshootingY.transform.localPosition;
+		vec3_1.y = -600;
+		troubleshootingY.transform.localPosition = vec3_1;
+		// The stick's rest position. Its offsets are added to this, and the reset path returns to
+		// it.
+		offsety = (int) analog_stick.transform.localPosition.y;
+		offsetx = (int) analog_stick.transform.localPosition.x;
+		offsetz = (int) analog_button.transform.localPosition.z;
+	}
+
+	public virtual void Setupjoypad()
+	{
+		int tmp1 = 0;
+		int tmp2 = 0;
+		tmp2 = xpos - 74;
+		tmp1 = ypos - 92;
+		// xpos and ypos are both 0 only when Update saw no touch. This recentres the stick and
+		// zeroes both axes. The box test below then fails, because tmp1 = -92.
+		if (xpos == 0 && ypos == 0)
+		{
+			var vec3_1 = new Vector3(0, 0);
+			vec3_1 = analog_stick.transform.localPosition;
+			vec3_1.y = offsety;
+			analog_stick.transform.localPosition = vec3_1;
+			vec3_1 = analog_stick.transform.localPosition;
+			vec3_1.x = offsetx;
+			analog_stick.transform.localPosition = vec3_1;
+			analog_xaxis.GetComponent<UnityEngine.UI.Text>().text = "0";
+			analog_yaxis.GetComponent<UnityEngine.UI.Text>().text = "0";
+		}
+		;
+		// Only offsets strictly inside ±82 pixels move the stick. Outside that box, the stick and
+		// axis texts keep their last values.
+		if (tmp1 < 83 && tmp1 > -83 && tmp2 < 83 && tmp2 > -83)
+		{
+			var vec3_1 = new Vector3(0, 0);
+			vec3_1 = analog_stick.transform.localPosition;
+			vec3_1.y = offsety + tmp1;
+			analog_stick.transform.localPosition = vec3_1;
+			vec3_1 = analog_stick.transform.localPosition;
+			vec3_1.x = offsetx + tmp2;
+			analog_stick.transform.localPosition = vec3_1;
+			int tmp3 = 0;
+			// Each ladder's later checks override earlier ones, so the thresholds must stay in
+			// ascending order. Offsets from -14 to 20 are a dead zone that yields 0. For example,
+			// 27 gives 2, and anything above 50 gives 6. The -123 check always passes inside the
+			// box, so it just sets the start value, -6.
+			int tmp4 = 0;
+			if (tmp1 > -123)
+				tmp3 = -6;
+			if (tmp1 > -40)
+				tmp3 = -5;
+			if (tmp1 > -35)
+				tmp3 = -4;
+			if (tmp1 > -30)
+				tmp3 = -3;
+			if (tmp1 > -25)
+				tmp3 = -2;
+			if (tmp1 > -20)
+				tmp3 = -1;
+			if (tmp1 > -15)
+				tmp3 = 0;
+			if (tmp1 > 15)
+				tmp3 = 0;
+			if (tmp1 > 20)
+				tmp3 = 1;
+			if (tmp1 > 25)
+				tmp3 = 2;
+			if (tmp1 > 30)
+				tmp3 = 3;
+			if (tmp1 > 35)
+				tmp3 = 4;
+			if (tmp1 > 40)
+				tmp3 = 5;
+			if (tmp1 > 50)
+				tmp3 = 6;
+			if (tmp2 > -123)
+				tmp4 = -6;
+			if (tmp2 > -50)
+				tmp4 = -6;
+			if (tmp2 > -40)
+				tmp4 = -5;
+			if (tmp2 > -35)
+				tmp4 = -4;
+			if (tmp2 > -30)
+				tmp4 = -3;
+			if (tmp2 > -25)
+				tmp4 = -2;
+			if (tmp2 > -20)
+				tmp4 = -1;
+			if (tmp2 > -15)
+				tmp4 = 0;
+			if (tmp2 > 15)
+				tmp4 = 0;
+			if (tmp2 > 20)
+				tmp4 = 1;
+			if (tmp2 > 25)
+				tmp4 = 2;
+			if (tmp2 > 30)
+				tmp4 = 3;
+			if (tmp2 > 35)
+				tmp4 = 4;
+			if (tmp2 > 40)
+				tmp4 = 5;
+			if (tmp2 > 50)
+				tmp4 = 6;
+			// ttx and tty cache the last value written, so the Text is only rewritten when the
+			// step changes.
+			if (ttx != tmp4)
+			{
+				analog_xaxis.GetComponent<UnityEngine.UI.Text>().text = tmp4.ToString();
+				ttx = tmp4;
+			}
+			;
+			if (tty != tmp3)
+			{
+				analog_yaxis.GetComponent<UnityEngine.UI.Text>().text = tmp3.ToString();
+				tty = tmp3;
+			}
+			;
+		}
+		;
+	}
+
+	public virtual void Setupfirebutton()
+	{
+		int tmp1 = 0;
+		int tmp2 = 0;
+		tmp2 = xpos - 462;
+		tmp1 = ypos - 70;
+		if (tmp1 < 100 && tmp1 > -100)
+			if (tmp2 < 100 && tmp2 > -100)
+			{
+				var vec3_1 = new Vector3(0, 0);
+				vec3_1 = analog_button.transform.localPosition;
+				vec3_1.z = offsetz + 0.1f;
+				analog_button.transform.localPosition = vec3_1;
+				analog_bpress.GetComponent<UnityEngine.UI.Text>().text = "1";
+			}
+			else
+			{
+				var vec3_1 = new Vector3(0, 0);
+				vec3_1 = analog_button.transform.localPosition;
+				vec3_1.z = offsetz;
+				analog_button.transform.localPosition = vec3_1;
+				analog_bpress.GetComponent<UnityEngine.UI.Text>().text = "0";
+			}
+		else
+		{
+			var vec3_1 = new Vector3(0, 0);
+			vec3_1 = analog_button.transform.localPosition;
+			vec3_1.z = offsetz;
+			analog_button.transform.localPosition = vec3_1;
+			analog_bpress.GetComponent<UnityEngine.UI.Text>().text = "0";
+		}
+		;
+	}
+
+	public virtual void SetupBonusbuttons()
+	{
+		if (ypos < 50 && ypos > 2)
+		{
+			if ((xpos < 396 && xpos > 345 && speedup.GetComponent<UnityEngine.UI.Text>().text == "1"))
+			{
+				mssg_tsg.GetComponent<UnityEngine.UI.Text>().text = "speedup";
+				speedup.GetComponent<UnityEngine.UI.Text>().text = "0";
+				Anim_speedup.Play("none");
+				PlayerPrefs.SetInt("speedup_bonus", 0);
+				speedtest_pressedflag = true;
+				// The bonus is recorded in PlayerPrefs: the button's availability is cleared and
+				// the active flag is set.
+				PlayerPrefs.SetInt("is_speed_bonus", 1);
+			}
+			if ((xpos < 460 && xpos > 411 && targeted.GetComponent<UnityEngine.UI.Text>().text == "1"))
+			{
+				mssg_tsg.GetComponent<UnityEngine.UI.Text>().text = "target";
+				targeted.GetComponent<UnityEngine.UI.Text>().text = "0";
+				Anim_target.Play("none");
+				targettest_pressedflag = true;
+				PlayerPrefs.SetInt("targeted_bonus", 0);
+				PlayerPrefs.SetInt("is_target_bonus", 1);
+			}
+		}
+		;
+	}
+
+	public virtual void Update()
+	{
+		timecount++;
+		if (timecount > 8)
+		{
+			timecount = 0;
+			timetemp = Time.deltaTime;
+		}
+		;
+		if (speedtest_pressedflag || targettest_pressedflag)
+		{
+			sequence1 = sequence1 + timetemp;
+			// The message stays up for roughly the first 2 seconds after a bonus press and is
+			// blanked between 2 and 3 seconds. After 4 seconds both flags and the timer reset, so
+			// the next press starts a new sequence.
+			if (!(sequence1 <= 2) && !(sequence1 >= 3))
+				mssg_tsg.GetComponent<UnityEngine.UI.Text>().text = "";
+			if (!(sequence1 <= 4))
+			{
+				speedtest_pressedflag = false;
+				targettest_pressedflag = false;
+				sequence1 = 0;
+			}
+			;
+		}
+		;
+		if (fps)
+		{
+			// Shows the instantaneous frame rate, for example 0.0167 s per frame gives about 60.
+			var tmp = 1 / Time.deltaTime;
+			fps_test.GetComponent<UnityEngine.UI.Text>().text = tmp.ToString();
+		}
+		;
+		if (UseMouseInstead)
+		{
+			xpos = (int) Input.mousePosition.x;
+			ypos = (int) Input.mousePosition.y;
+			Setupjoypad();
+			Setupfirebutton();
+			SetupBonusbuttons();
+		}
+		;
+		if (!UseMouseInstead)
+		{
+			// Bonus buttons are checked for the first touch inside the loop, and checked again
+			// below.
+			var tmpArray = Input.touches;
+			touchpad = 0;
+			int i = 0;
+			for (i = 0; i < Input.touchCount; i++)
+			{
+				touchpad += 1;
+				if (i == 0)
+				{
+					xpos = (int) tmpArray[i].position.x;
+					ypos = (int) tmpArray[i].position.y;
+					SetupBonusbuttons();
+				}
+				;
+			}
+			;
+			// With no touch, the pointer is set to (0, 0). This recentres the stick and releases
+			// the fire button.
+			if (touchpad == 0)
+			{
+				xpos = 0;
+				ypos = 0;
+				Setupjoypad();
+				Setupfirebutton();
+				SetupBonusbuttons();
+			}
+			else
+			{
+				// Only the first two touches drive the controls. The second pass runs after the
+				// first, so one touch can work the stick while the other works fire. Where both
+				// land in the same area, the second touch's result is the one left showing.
+				xpos = (int) tmpArray[0].position.x;
+				ypos = (int) tmpArray[0].position.y;
+				Setupjoypad();
+				Setupfirebutton();
+				SetupBonusbuttons();
+				if (touchpad > 1)
+				{
+					xpos = (int) tmpArray[1].position.x;
+					ypos = (int) tmpArray[1].position.y;
+					Setupjoypad();
+					Setupfirebutton();
+					SetupBonusbuttons();
+				}
+			}
+			;
+			if (troubleshooting)
+				show_touch_nummbers.GetComponent<UnityEngine.UI.Text>().text = touchpad.ToString();
+		}
+		;
+		if (troubleshooting)
+		{
+			// Positions the markers at twice the pointer coordinate, minus the stick's centre
+			// values. For example, xpos 100 gives x = 126.
+			tpos = xpos * 2 - 74;
+			var vec3_1 = new Vector3(0, 0);
+			vec3_1 = troubleshootingX.transform.localPosition;
+			vec3_1.x = tpos;
+			troubleshootingX.transform.localPosition = vec3_1;
+			tpos2 = ypos * 2 - 92;
+			vec3_1 = troubleshootingY.transform.localPosition;
+			vec3_1.y = tpos2;
+			troubleshootingY.transform.localPosition = vec3_1;
+		}
+		;
+	}
+
+	public virtual void Main()
+	{
+	}
+
+}
+[System.Serializable]
+public class audio_effects_up : MonoBehaviour
+{
+	public AudioClip impact;
+	public GameObject firebuttonwiggle = GameObject.Find("");
+	public virtual void Start()
+	{
+		// Stops any play-on-awake, so the clip is silent until the fire input first arrives.
+		GetComponent<AudioSource>().Stop();
+	}
+
+	public virtual void Update()
+	{
+		if (!Input.GetKey(KeyCode.Space))
+			if (firebuttonwiggle.transform.localScale.y <= 1)
+			{
+				return;
+			}
+		// Play is started only when the clip isn't already playing, so a held input doesn't
+		// restart it every frame.
+		if (!GetComponent<AudioSource>().isPlaying)
+			GetComponent<AudioSource>().Play();
+	}
+
+	public virtual void Main()
+	{
+	}
+
+}
+[System.Serializable]
+public class direction_Control_back_foward : MonoBehaviour
+{
+	public float speed = 1;
+	public float jumpspeed = 1;
+	public GameObject upbuttonwiggle = GameObject.Find("");
+	public GameObject downbuttonwiggle = GameObject.Find("");
+	public float timetest = 0f;
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		// The timer stops growing once it reaches 3. Input is taken only once it is above 3.
+		if (!(timetest >= 3))
+			timetest = timetest + Time.deltaTime;
+		if (!(timetest <= 3))
+		{
+			// Up maps to Vector3.left and Down to Vector3.right in this object's local space. A
+			// key and its button add together, so pressing both moves twice as far.
+			if (Input.GetKey(KeyCode.UpArrow))
+				transform.Translate(Vector3.left * Time.deltaTime * speed);
+			if (!(upbuttonwiggle.transform.localScale.x <= 1))
+				transform.Translate(Vector3.left * Time.deltaTime * speed);
+			if (Input.GetKey(KeyCode.DownArrow))
+				transform.Translate(Vector3.right * Time.deltaTime * speed);
+			if (!(downbuttonwiggle.transform.localScale.x <= 1))
+				transform.Translate(Vector3.right * Time.deltaTime * speed);
+		}
+		;
+	}
+
+	public virtual void Main()
+	{
+	}
+
+}
+[System.Serializable]
+public class direction_control : MonoBehaviour
+{
+	public float speed = 1;
+	public float jumpspeed = 1;
+	public GameObject rightbuttonwiggle = GameObject.Find("");
+	public GameObject leftbuttonwiggle = GameObject.Find("");
+	public float timetest = 0f;
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		if (!(timetest >= 3))
+			timetest = timetest + Time.deltaTime;
+		if (!(timetest <= 3))
+		{
+			if (Input.GetKey(KeyCode.LeftArrow))
+				transform.Translate(Vector3.back * Time.deltaTime * speed);
+			if (!(leftbuttonwiggle.transform.localScale.x <= 1))
+				transform.Translate(Vector3.back * Time.deltaTime * speed);
+			if (Input.GetKey(KeyCode.RightArrow))
+				transform.Translate(Vector3.forward * Time.deltaTime * speed);
+			if (!(rightbuttonwiggle.transform.localScale.x <= 1))
+				transform.Translate(Vector3.forward * Time.deltaTime * speed);
+		}
+		;
+	}
+
+	public virtual void Main()
+	{
+	}
+
+}
+[System.Serializable]
+public class direction_jump : MonoBehaviour
+{
+	public float speed = 1;
+	public float jumpspeed = 1;
+	public int keybounce = 0;
+	public GameObject firebuttonwiggle = GameObject.Find("");
+	public float timetest = 0;
+	public int tpos = 0;
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		if (!(timetest >= 3))
+			timetest = timetest + Time.deltaTime;
+		if (!(timetest <= 3))
+		{
+			// keybounce is 1 right after a jump. A held Space therefore moves only every second
+			// frame, while the fire button moves every frame.
+			if ((Input.GetKey(KeyCode.Space) && keybounce > 1))
+			{
+				transform.Translate(Vector3.up * Time.deltaTime * jumpspeed * 3);
+				keybounce = 0;
+			}
+			if (!(firebuttonwiggle.transform.localScale.x <= 1))
+			{
+				transform.Translate(Vector3.up * Time.deltaTime * jumpspeed * 3);
+				keybounce = 0;
+			}
+			keybounce++;
+			// The clamp keeps the counter from growing without bound while no jump happens.
+			if (keybounce > 16)
+				keybounce = 16;
+		}
+		;
+	}
+
+	public virtual void Main()
+	{
+	}
+
+}
+[System.Serializable]
+public class fire_action_change : MonoBehaviour
+{
+	public float currentScale = 0;
+	public float actionScale = 1;
+	public GameObject firebuttonwiggle = GameObject.Find("");
+	public bool keydowntest = false;
+	public float timetest = 0;
+	public virtual void Start()
+	{
+		// With the default currentScale of 0, the object starts invisible.
+		transform.localScale = new Vector3(currentScale, currentScale, currentScale);
+	}
+
+	public virtual void Update()
+	{
+		if (!(timetest >= 3))
+			timetest = timetest + Time.deltaTime;
+		if (!(timetest <= 3))
+		{
+			// Cleared each frame, so the rest scale comes back as soon as both inputs are
+			// released.
+			keydowntest = false;
+			if (Input.GetKey(KeyCode.Space))
+			{
+				transform.localScale = new Vector3(actionScale, actionScale, actionScale);
+				keydowntest = true;
+			}
+			if (!(firebuttonwiggle.transform.localScale.x <= 1))
+			{
+				transform.localScale = new Vector3(actionScale, actionScale, actionScale);
+				keydowntest = true;
+			}
+			if (!keydowntest)
+				transform.localScale = new Vector3(currentScale, currentScale, currentScale);
+		}
+		;
+	}
+
+	public virtual void Main()
+	{
+	}
+
+}
