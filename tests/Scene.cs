@@ -1,0 +1,29 @@
+using System.Collections.Generic;
+using UnityEngine;
+using UnityEngine.UI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>A new, empty scene for each test: the engine, input and saved prefs start clean.</summary>
+public abstract class Scene {
+	protected Scene() {
+		Engine.Reset();
+		PlayerPrefs.DeleteAll();
+	}
+
+	/// <summary>An object holding a UI Text, as a scene's canvas would.</summary>
+	protected static GameObject Label(string name = "label") {
+		var go = new GameObject(name);
+		go.AddComponent<Text>();
+		return go;
+	}
+
+	protected static string Shown(GameObject label) { return label.GetComponent<Text>().text; }
+
+	protected static T Add<T>(string name = "object") where T : Component { return new GameObject(name).AddComponent<T>(); }
+
+	protected static void Frames(int count, float deltaTime = 1 / 60f) {
+		for (int i = 0; i < count; i++) Engine.Frame(deltaTime);
+	}
+}
