@@ -36,23 +36,26 @@ public class load_game_when_done : MonoBehaviour {
     if (showcoins.active==false) {
      PlayerPrefs.SetInt("coins",PlayerPrefs.GetInt("coins")+50);
      showcoins.SetActive(true);
+     showcoinstxt.SetActive(true);
     }
     if (timer2>5)
      PlayerPrefs.SetInt("adshowcomplete",1);
    }
-   // State 1 takes the scene name from Lcache unless launchinstead is set.
+   // State 1 loads the scene named in Lcache, or launchinstead when it is set.
    if (PlayerPrefs.GetInt("adshowcomplete")==1) {
     launch = 15;
     temp = PlayerPrefs.GetString("Lcache");
     if (!string.IsNullOrEmpty(launchinstead))
      temp = launchinstead;
+    Application.LoadLevel(temp);
    }
   }
-  // After 45 seconds the name is chosen whatever the ad state.
+  // After 45 seconds the level is loaded whatever the ad state.
   if (timer>45) {
    temp = PlayerPrefs.GetString("Lcache");
    if (!string.IsNullOrEmpty(launchinstead))
     temp = launchinstead;
+   Application.LoadLevel(temp);
   }
  }
 }
