@@ -21,6 +21,14 @@ public abstract class Scene {
 
 	protected static string Shown(GameObject label) { return label.GetComponent<Text>().text; }
 
+	/// <summary>Labels in the fields prefix1..prefixN of a component, as the inspector would wire them.</summary>
+	protected static GameObject[] Wire(object component, string prefix, int count) {
+		var labels = new GameObject[count];
+		for (int i = 0; i < count; i++)
+			component.GetType().GetField(prefix + (i + 1)).SetValue(component, labels[i] = Label(prefix + (i + 1)));
+		return labels;
+	}
+
 	protected static T Add<T>(string name = "object") where T : Component { return new GameObject(name).AddComponent<T>(); }
 
 	protected static void Frames(int count, float deltaTime = 1 / 60f) {
