@@ -52,7 +52,6 @@ public class joypad_buttons_pressed : MonoBehaviour {
 	/// up to right is 50+45=95), so at most one button is enlarged per call.
 	/// </summary>
 	public virtual void Setupjoypad (){
-		touchpad=0;
 		int xtest=0;
 		int ytest=0;
 		xtest=((int)xpos-132);

@@ -72,7 +72,13 @@ namespace UnityEngine {
 		public float volume = 1;
 		public bool isPlaying { get; private set; }
 
-		public void Play() { isPlaying = true; }
+		/// <summary>Seconds since Play: each frame adds its deltaTime while playing.</summary>
+		public float time;
+
+		public void Play() {
+			isPlaying = true;
+			time = 0;
+		}
 		public void Stop() { isPlaying = false; }
 
 		/// <summary>Plays the clip on a new "One shot audio" object at that point.</summary>

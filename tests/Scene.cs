@@ -21,12 +21,19 @@ public abstract class Scene {
 
 	protected static string Shown(GameObject label) { return label.GetComponent<Text>().text; }
 
-	/// <summary>Labels in the fields prefix1..prefixN of a component, as the inspector would wire them.</summary>
-	protected static GameObject[] Wire(object component, string prefix, int count) {
-		var labels = new GameObject[count];
-		for (int i = 0; i < count; i++)
-			component.GetType().GetField(prefix + (i + 1)).SetValue(component, labels[i] = Label(prefix + (i + 1)));
-		return labels;
+	/// <summary>A label, named after the field, in each empty GameObject field, as the inspector would wire them.</summary>
+	protected static T Fill<T>(T component) {
+		foreach (var field in typeof(T).GetFields())
+			if (field.FieldType == typeof(GameObject) && field.GetValue(component) == null) field.SetValue(component, Label(field.Name));
+		return component;
+	}
+
+	/// <summary>The objects in the fields prefix1..prefixN, filled first.</summary>
+	protected static GameObject[] Wire<T>(T component, string prefix, int count) {
+		Fill(component);
+		var objects = new GameObject[count];
+		for (int i = 0; i < count; i++) objects[i] = (GameObject)typeof(T).GetField(prefix + (i + 1)).GetValue(component);
+		return objects;
 	}
 
 	protected static T Add<T>(string name = "object") where T : Component { return new GameObject(name).AddComponent<T>(); }

@@ -81,7 +81,6 @@ public class ScoreTests : Scene {
 		var top = Add<switch_start_score>();
 		names = Wire(top, "nam", 10);
 		scores = Wire(top, "scr", 10);
-		for (int i = 1; i <= 4; i++) top.GetType().GetField("btn" + i + "_mov").SetValue(top, new GameObject("button"));
 		return top;
 	}
 
