@@ -2,6 +2,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 
@@ -14,6 +15,14 @@ namespace UnityEngine {
 
 		/// <summary>Removed at the end of the frame, as the engine does.</summary>
 		public static void Destroy(Object obj) { if (obj is not null) Engine.destroyQueue.Add(obj); }
+
+		/// <summary>The components of that type on the active objects.</summary>
+		public static T[] FindObjectsOfType<T>() where T : Component {
+			var found = new List<T>();
+			foreach (var go in GameObject.all)
+				if (go.active && !go.destroyed) found.AddRange(go.components.OfType<T>().Where(c => !c.destroyed));
+			return found.ToArray();
+		}
 	}
 
 	public sealed class GameObject : Object {

@@ -21,10 +21,15 @@ public abstract class Scene {
 
 	protected static string Shown(GameObject label) { return label.GetComponent<Text>().text; }
 
-	/// <summary>A label, named after the field, in each empty GameObject field, as the inspector would wire them.</summary>
+	/// <summary>An object named after the field, with a Text and a Renderer, in each empty GameObject
+	/// field, as the inspector would wire them.</summary>
 	protected static T Fill<T>(T component) {
 		foreach (var field in typeof(T).GetFields())
-			if (field.FieldType == typeof(GameObject) && field.GetValue(component) == null) field.SetValue(component, Label(field.Name));
+			if (field.FieldType == typeof(GameObject) && field.GetValue(component) == null) {
+				var go = Label(field.Name);
+				go.AddComponent<Renderer>();
+				field.SetValue(component, go);
+			}
 		return component;
 	}
 
