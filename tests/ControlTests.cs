@@ -259,15 +259,6 @@ public class ControlTests : Scene {
 		Assert.Equal(0, fire.transform.localScale.z);
 	}
 
-	static void Near(Quaternion expected, Quaternion actual) {
-		Assert.Equal(new[] { expected.x, expected.y, expected.z, expected.w }.Select(v => System.Math.Round(v, 4)),
-			new[] { actual.x, actual.y, actual.z, actual.w }.Select(v => System.Math.Round(v, 4)));
-	}
-
-	static void Near(Vector3 expected, Vector3 actual) {
-		Near(new Quaternion(expected.x, expected.y, expected.z, 0), new Quaternion(actual.x, actual.y, actual.z, 0));
-	}
-
 	[Fact]
 	public void J32_ArrowKeysTurnTheTiresAboutWorldZ() {
 		var tires = Add<rotatetires>();

@@ -1,4 +1,4 @@
-using System.Collections.Generic;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -42,6 +42,15 @@ public abstract class Scene {
 	}
 
 	protected static T Add<T>(string name = "object") where T : Component { return new GameObject(name).AddComponent<T>(); }
+
+	protected static void Near(Quaternion expected, Quaternion actual) {
+		Assert.Equal(new[] { expected.x, expected.y, expected.z, expected.w }.Select(v => System.Math.Round(v, 4)),
+			new[] { actual.x, actual.y, actual.z, actual.w }.Select(v => System.Math.Round(v, 4)));
+	}
+
+	protected static void Near(Vector3 expected, Vector3 actual) {
+		Near(new Quaternion(expected.x, expected.y, expected.z, 0), new Quaternion(actual.x, actual.y, actual.z, 0));
+	}
 
 	protected static void Frames(int count, float deltaTime = 1 / 60f) {
 		for (int i = 0; i < count; i++) Engine.Frame(deltaTime);
