@@ -23,7 +23,6 @@ namespace UnityEngine {
 		public static Vector3 operator +(Vector3 a, Vector3 b) { return new Vector3(a.x + b.x, a.y + b.y, a.z + b.z); }
 		public static Vector3 operator -(Vector3 a, Vector3 b) { return new Vector3(a.x - b.x, a.y - b.y, a.z - b.z); }
 		public static Vector3 operator *(Vector3 a, float d) { return new Vector3(a.x * d, a.y * d, a.z * d); }
-		public static Vector3 operator *(float d, Vector3 a) { return a * d; }
 
 		public static Vector3 Lerp(Vector3 a, Vector3 b, float t) {
 			t = Mathf.Clamp01(t);
@@ -55,8 +54,6 @@ namespace UnityEngine {
 		public static Quaternion Euler(float x, float y, float z) {
 			return Axis(0, 1, 0, y) * Axis(1, 0, 0, x) * Axis(0, 0, 1, z);
 		}
-
-		public static Quaternion Euler(Vector3 euler) { return Euler(euler.x, euler.y, euler.z); }
 
 		static Quaternion Axis(float ax, float ay, float az, float degrees) {
 			double half = degrees * Math.PI / 360;
@@ -109,7 +106,6 @@ namespace UnityEngine {
 		public static float Clamp01(float value) { return value < 0 ? 0 : value > 1 ? 1 : value; }
 		public static float Lerp(float a, float b, float t) { return a + (b - a) * Clamp01(t); }
 		public static int Abs(int value) { return Math.Abs(value); }
-		public static float Abs(float value) { return Math.Abs(value); }
 
 		/// <summary>Critically damped spring toward target over about smoothTime seconds, frame time from Time.deltaTime.</summary>
 		public static float SmoothDamp(float current, float target, ref float currentVelocity, float smoothTime) {
