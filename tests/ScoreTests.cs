@@ -157,6 +157,10 @@ public class ScoreTests : Scene {
 		Ranking(1000, out _, out _).pressed_done();
 		Assert.Equal(new[] { 1000, 900, 800, 700, 600, 500, 400, 300, 200, 100 }, Ints("intscore", 10));
 		Engine.Reset();
+		Ranking(700, out _, out _).pressed_done();
+		Assert.Equal(new[] { 900, 800, 700, 700, 600 }, Ints("intscore", 5));
+		Assert.Equal(new[] { "p1", "p2", "p3", "Zed", "p4" }, Strings("stringscore", 5));
+		Engine.Reset();
 		var ranking = Ranking(50, out _, out _);
 		ranking.pressed_done();
 		Assert.Equal(new[] { 900, 800, 700, 600, 500, 400, 300, 200, 100, 50 }, Ints("intscore", 10));
