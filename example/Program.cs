@@ -60,8 +60,9 @@ public static class Program {
 
 	static void Report(GameObject handle, GameObject antenna, GameObject toast, ParticleEmitter smoke) {
 		var colour = toast.renderer.material.color;
+		var body = toast.GetComponent<Rigidbody>();
 		Console.WriteLine("t={0:0.00}s handle y={1:0.00} antenna y={2:0.00} toast rgb=({3:0.000}, {4:0.000}, {5:0.000}) at {6}, pushed {7}, spun {8}, smoke {9}",
 			Time.time, handle.transform.localPosition.y, antenna.transform.localPosition.y, colour.r, colour.g, colour.b,
-			toast.transform.position, toast.GetComponent<Rigidbody>().velocity, toast.GetComponent<Rigidbody>().angularVelocity, smoke.emit);
+			toast.transform.position, body.velocity, body.angularVelocity, smoke.emit);
 	}
 }

@@ -3,10 +3,7 @@ using UnityEngine;
 using Xunit;
 
 public class NetTests : Scene {
-	static GameObject[] NetFrames<T>(T net) {
-		Fill(net);
-		return Enumerable.Range(0, 61).Select(i => (GameObject)typeof(T).GetField("targeting_net" + i).GetValue(net)).ToArray();
-	}
+	static GameObject[] NetFrames<T>(T net) { return Wire(net, "targeting_net", 61, 0); }
 
 	static int Shown(GameObject[] frames) {
 		var shown = Enumerable.Range(0, frames.Length).Where(i => frames[i].renderer.enabled).ToArray();

@@ -33,11 +33,11 @@ public abstract class Scene {
 		return component;
 	}
 
-	/// <summary>The objects in the fields prefix1..prefixN, filled first.</summary>
-	protected static GameObject[] Wire<T>(T component, string prefix, int count) {
+	/// <summary>The objects in the fields prefix1..prefixN (or from another first number), filled first.</summary>
+	protected static GameObject[] Wire<T>(T component, string prefix, int count, int first = 1) {
 		Fill(component);
 		var objects = new GameObject[count];
-		for (int i = 0; i < count; i++) objects[i] = (GameObject)typeof(T).GetField(prefix + (i + 1)).GetValue(component);
+		for (int i = 0; i < count; i++) objects[i] = (GameObject)typeof(T).GetField(prefix + (i + first)).GetValue(component);
 		return objects;
 	}
 
