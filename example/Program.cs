@@ -44,6 +44,8 @@ public static class Program {
 		rig.target = toast.transform;
 
 		const float step = 0.02f;
+		// The engine starts the scene's components on its first frame, before any click reaches them.
+		Engine.Frame(step);
 		Console.WriteLine("Click on the toaster");
 		body.SendMessage("OnMouseDown");
 		for (int frame = 1; frame <= 400; frame++) {
@@ -51,18 +53,19 @@ public static class Program {
 			if (body2.velocity.y == 0) grill.SendMessage("OnTriggerStay", contact);
 			toast.transform.position = toast.transform.position + body2.velocity * step;
 			Engine.Frame(step);
-			if (frame % 50 == 0) Report(handle, antenna, toast, smoke);
+			if (frame % 50 == 0) Report(body, handle, antenna, toast, smoke);
 		}
 		Console.WriteLine("Click on the toast");
 		toast.SendMessage("OnMouseDown");
-		Report(handle, antenna, toast, smoke);
+		Report(body, handle, antenna, toast, smoke);
 	}
 
-	static void Report(GameObject handle, GameObject antenna, GameObject toast, ParticleEmitter smoke) {
+	static void Report(GameObject toaster, GameObject handle, GameObject antenna, GameObject toast, ParticleEmitter smoke) {
 		var colour = toast.renderer.material.color;
 		var body = toast.GetComponent<Rigidbody>();
-		Console.WriteLine("t={0:0.00}s handle y={1:0.00} antenna y={2:0.00} toast rgb=({3:0.000}, {4:0.000}, {5:0.000}) at {6}, pushed {7}, spun {8}, smoke {9}",
+		Console.WriteLine("t={0:0.00}s handle y={1:0.00} antenna y={2:0.00} toast rgb=({3:0.000}, {4:0.000}, {5:0.000}) at {6}, pushed {7}, spun {8}, smoke {9}, toaster shader {10}",
 			Time.time, handle.transform.localPosition.y, antenna.transform.localPosition.y, colour.r, colour.g, colour.b,
-			toast.transform.position, body.velocity, body.angularVelocity, smoke.emit);
+			toast.transform.position, body.velocity, body.angularVelocity, smoke.emit,
+			toaster.renderer.material.shader.name);
 	}
 }
