@@ -30,12 +30,6 @@ public class NetTests : Scene {
 		return net;
 	}
 
-	static Collider Other(string name, Vector3 position) {
-		var other = new GameObject(name).AddComponent<Collider>();
-		other.transform.position = position;
-		return other;
-	}
-
 	[Fact]
 	public void J38_AVisibleFrameZeroThrowsTheNetWhichASeagullLatchesAndDrags() {
 		var net = Net(out var frames);
@@ -51,7 +45,7 @@ public class NetTests : Scene {
 		Assert.Equal(0.25f + 0.125f * 3.75f, net.transform.localScale.x);
 		Frames(4, 0.125f);
 		Assert.Equal(3, Shown(frames));
-		net.gameObject.SendMessage("OnTriggerEnter", Other("seagull_control", new Vector3(20, 30, 40)));
+		net.gameObject.SendMessage("OnTriggerEnter", Contact("seagull_control", new Vector3(20, 30, 40)));
 		Assert.True(net.flag_targeted);
 		Assert.Equal(new Vector3(20, 30, 7), net.transform.position);
 		Frames(1, 0.125f);
@@ -73,7 +67,7 @@ public class NetTests : Scene {
 	[Fact]
 	public void J38_OnlyASeagullNamedExactlyLatches() {
 		var net = Net(out _);
-		net.gameObject.SendMessage("OnTriggerEnter", Other("seagull_control(Clone)", new Vector3(20, 30, 40)));
+		net.gameObject.SendMessage("OnTriggerEnter", Contact("seagull_control(Clone)", new Vector3(20, 30, 40)));
 		Assert.False(net.flag_targeted);
 		Assert.Equal(1, net.trigger_collide);
 		Assert.Equal("", net.tempobject);
@@ -131,7 +125,7 @@ public class NetTests : Scene {
 		close.colideobjectdistance.transform.position = new Vector3(52, 0, 0);
 		Frames(1);
 		Assert.True(captured.renderer.enabled);
-		captured.gameObject.SendMessage("OnTriggerEnter", Other("anything", Vector3.zero));
+		captured.gameObject.SendMessage("OnTriggerEnter", Contact("anything"));
 		Frames(1);
 		Assert.False(captured);
 		Assert.True(close);
@@ -163,8 +157,8 @@ public class NetTests : Scene {
 		squish.transform.position = new Vector3(1, 2, 3);
 		squish.object_enable.renderer.enabled = false;
 		Frames(1, 0.1f);
-		squish.gameObject.SendMessage("OnTriggerEnter", Other("player", Vector3.zero));
-		squish.gameObject.SendMessage("OnTriggerEnter", Other("player", Vector3.zero));
+		squish.gameObject.SendMessage("OnTriggerEnter", Contact("player"));
+		squish.gameObject.SendMessage("OnTriggerEnter", Contact("player"));
 		var sounds = Object.FindObjectsOfType<AudioSource>();
 		Assert.Single(sounds);
 		Assert.Same(squish.explodeSound, sounds[0].clip);

@@ -2,8 +2,6 @@ using UnityEngine;
 using Xunit;
 
 public class PlaneTests : Scene {
-	static Collider Contact(string name = "other") { return new GameObject(name).AddComponent<Collider>(); }
-
 	[Fact]
 	public void J44_AfterTheTargetPassesItDescendsThenDropsTheParachutesOnce() {
 		var crash = Fill(Add<rigid_body>("plane"));

@@ -43,6 +43,13 @@ public abstract class Scene {
 
 	protected static T Add<T>(string name = "object") where T : Component { return new GameObject(name).AddComponent<T>(); }
 
+	/// <summary>A collider for OnTriggerEnter, as the engine's physics would hand it on.</summary>
+	protected static Collider Contact(string name = "other", Vector3 position = default) {
+		var other = Add<Collider>(name);
+		other.transform.position = position;
+		return other;
+	}
+
 	protected static void Near(Quaternion expected, Quaternion actual) {
 		Assert.Equal(new[] { expected.x, expected.y, expected.z, expected.w }.Select(v => System.Math.Round(v, 4)),
 			new[] { actual.x, actual.y, actual.z, actual.w }.Select(v => System.Math.Round(v, 4)));
