@@ -8,7 +8,7 @@ using UnityEngine.UI;
 [System.Serializable]
 public class TORTEZO_START_UP : MonoBehaviour {
 	public string chars = "anvfdgredcthyugaskljgfdexcdsedfbnhgfdxzlkhfgtyuiopwesdescxvfdggtrdgghjdjtdjytdyug";
-	public GameObject textObject = GameObject.Find("Text");
+	public GameObject textObject;
 	public string cursorlogo = "";
 	public string templogo = "";
 	public int stringlogo;
@@ -18,6 +18,7 @@ public class TORTEZO_START_UP : MonoBehaviour {
 
 	public void Start()
 	{
+		textObject = GameObject.Find("Text");
 		time_logo = 0;
 		time_logo2 = 0;
 	}

@@ -7,7 +7,7 @@ using UnityEngine.UI;
 public class WAIT_5_THEN_LOAD_GAME_MENU : MonoBehaviour {
 	public string line_to_state = "IN_DEEP_SOFTWARE_PRESENTS...";
 	public string chars = "anvfdgredcthyugaskljgfdexcdsedfbnhgfdxzlkhfgtyuiopwesdescxvfdggtrdgghjdjtdjytdyug";
-	public GameObject textObject = GameObject.Find("Text");
+	public GameObject textObject;
 	public string cursorlogo = "";
 	public string templogo = "";
 	public int stringlogo;
@@ -17,6 +17,7 @@ public class WAIT_5_THEN_LOAD_GAME_MENU : MonoBehaviour {
 
 	public void Start()
 	{
+		textObject = GameObject.Find("Text");
 		time_logo = 0;
 		time_logo2 = 0;
 	}

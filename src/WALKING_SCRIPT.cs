@@ -2,7 +2,7 @@ using UnityEngine;
 
 
 public class WALKING_SCRIPT : MonoBehaviour {
-public GameObject childmotion = GameObject.Find("");
+public GameObject childmotion;
 public float timetemp;
 public int timesink;
 public bool TEMPDIR;

@@ -8,7 +8,6 @@ public class adds_view_verify : MonoBehaviour {
  public float      timer;
  
  public adds_view_verify (){
-  ads_thank_text = GameObject.Find("");
  }
  
  // Use this for initialization

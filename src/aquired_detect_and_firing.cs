@@ -5,7 +5,7 @@ public class aquired_detect_and_firing : MonoBehaviour {
 
 public string test = "nope";
 
-public GameObject cylinder_attached  = GameObject.Find("");
+public GameObject cylinder_attached;
 
 public bool flagenabled;
 public bool flag_laser_launch;

@@ -9,7 +9,7 @@ using UnityEngine.UI;
 /// </summary>
 [System.Serializable]
 public class button_level : MonoBehaviour {
-	public GameObject loading_t_38_bold_yel = GameObject.Find("");
+	public GameObject loading_t_38_bold_yel;
 
 	public void L1()
 	{

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class fall_when_nearby : MonoBehaviour {
-	public GameObject plane_body = GameObject.Find("");
+	public GameObject plane_body;
 	/// <summary>
 	/// The object is removed once its world y drops below this.
 	/// </summary>

@@ -3,8 +3,8 @@ using UnityEngine;
 
 [System.Serializable]
 public class if_segull_captured : MonoBehaviour {
-	public GameObject colideobjectdistance = GameObject.Find("");
-	public GameObject thisobject_xlocate = GameObject.Find("");
+	public GameObject colideobjectdistance;
+	public GameObject thisobject_xlocate;
 	public int distance_rangeshow = 0;
 	public int temp1 = 0;
 	public int temp2 = 1;

@@ -11,25 +11,25 @@ using UnityEngine.UI;
 /// </summary>
 [Serializable]
 public class joypad_buttons_pressed : MonoBehaviour {
-	public GameObject show_touch_nummbers= GameObject.Find("");
+	public GameObject show_touch_nummbers;
 	public int xpos=0;
 	public int ypos=0;
 	public int touchpad=0;
 	public bool UseMouseInstead=true;
 	public bool troubleshooting=true;
 	public bool fps=true;
-	public GameObject fps_test= GameObject.Find("");
-	public GameObject troubleshootingX= GameObject.Find("");
-	public GameObject troubleshootingY= GameObject.Find("");
+	public GameObject fps_test;
+	public GameObject troubleshootingX;
+	public GameObject troubleshootingY;
 	public int tpos=0;
 	public int tpos2=0;
 	public int tpos3=0;
-	public GameObject refCanvas= GameObject.Find("");
-	public GameObject upbuttonwiggle= GameObject.Find("");
-	public GameObject downbuttonwiggle= GameObject.Find("");
-	public GameObject leftbuttonwiggle= GameObject.Find("");
-	public GameObject rightbuttonwiggle= GameObject.Find("");
-	public GameObject firebuttonwiggle= GameObject.Find("");
+	public GameObject refCanvas;
+	public GameObject upbuttonwiggle;
+	public GameObject downbuttonwiggle;
+	public GameObject leftbuttonwiggle;
+	public GameObject rightbuttonwiggle;
+	public GameObject firebuttonwiggle;
 	
 	public virtual void Start (){
 		// The button centres in Setupjoypad are fixed pixel positions that assume this 480x320

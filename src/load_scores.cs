@@ -3,28 +3,28 @@ using UnityEngine.UI;
 
 [System.Serializable]
 public class load_scores : MonoBehaviour {
-    public GameObject score1  = GameObject.Find("");
-    public GameObject score2  = GameObject.Find("");
-    public GameObject score3  = GameObject.Find("");
-    public GameObject score4   = GameObject.Find("");
-    public GameObject score5     = GameObject.Find("");
-    public GameObject score6     = GameObject.Find("");
-    public GameObject score7    = GameObject.Find("");
-    public GameObject score8    = GameObject.Find("");
-    public GameObject score9    = GameObject.Find("");
-    public GameObject score10   = GameObject.Find("");
+    public GameObject score1;
+    public GameObject score2;
+    public GameObject score3;
+    public GameObject score4;
+    public GameObject score5;
+    public GameObject score6;
+    public GameObject score7;
+    public GameObject score8;
+    public GameObject score9;
+    public GameObject score10;
 
     
-    public GameObject name1  = GameObject.Find("");
-    public GameObject name2  = GameObject.Find("");
-    public GameObject name3   = GameObject.Find("");
-    public GameObject name4   = GameObject.Find("");
-    public GameObject name5     = GameObject.Find("");
-    public GameObject name6     = GameObject.Find("");
-    public GameObject name7    = GameObject.Find("");
-    public GameObject name8    = GameObject.Find("");
-    public GameObject name9    = GameObject.Find("");
-    public GameObject name10   = GameObject.Find("");
+    public GameObject name1;
+    public GameObject name2;
+    public GameObject name3;
+    public GameObject name4;
+    public GameObject name5;
+    public GameObject name6;
+    public GameObject name7;
+    public GameObject name8;
+    public GameObject name9;
+    public GameObject name10;
 
 
 public virtual void Start () {

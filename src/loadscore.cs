@@ -6,7 +6,7 @@ public class loadscore : MonoBehaviour {
 
 
 public bool tsg;
-public GameObject score    = GameObject.Find("");
+public GameObject score;
 public int temp1;
 public int temp2;
 public int temp3;
@@ -17,7 +17,7 @@ public string score2 = "";
 public string score3 = "";
 public string score4 = "";
 public string score5 = "";
-public GameObject NAMEINPUT  = GameObject.Find("");
+public GameObject NAMEINPUT;
 
 
 

@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class moving_truck : MonoBehaviour {
 public int offsettime;
-public GameObject jeepobject_Detect = GameObject.Find("");
+public GameObject jeepobject_Detect;
 public AudioClip jeepsound;
 
 public float timetemp;

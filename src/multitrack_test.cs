@@ -3,17 +3,18 @@ using UnityEngine;
 [System.Serializable]
 public class multitrack_test : MonoBehaviour {
 	/// <summary>
-	/// Both fields start from the same Find call, so until the Inspector sets them they point at
-	/// the same object.
+	/// Start points both fields at the same object, the one named "Body".
 	/// </summary>
-	public GameObject main_tracks = GameObject.Find("Body");
-public GameObject side_tracks = GameObject.Find("Body");
+	public GameObject main_tracks;
+public GameObject side_tracks;
 
 
 	
 
 	// Use this for initialization
 public virtual void  Start (){
+	main_tracks = GameObject.Find("Body");
+	side_tracks = GameObject.Find("Body");
 	}
 	
 	// Update is called once per frame

@@ -16,7 +16,7 @@ public class net_throw : MonoBehaviour {
   public float countframes_between = 0;
   public Vector3 temp;
   
-  public GameObject targeting_location = GameObject.Find("");
+  public GameObject targeting_location;
   
   public string name_ = "name(numberleftout)";
   
@@ -60,172 +60,171 @@ public class net_throw : MonoBehaviour {
 
   public float tempobjectz_main;
 
-  public GameObject targeting_net0 = GameObject.Find("");
+  public GameObject targeting_net0;
   
-  public GameObject targeting_net1 = GameObject.Find("");
+  public GameObject targeting_net1;
   
-  public GameObject targeting_net2 = GameObject.Find("");
+  public GameObject targeting_net2;
   
-  public GameObject targeting_net3 = GameObject.Find("");
+  public GameObject targeting_net3;
   
-  public GameObject targeting_net4 = GameObject.Find("");
+  public GameObject targeting_net4;
   
-  public GameObject targeting_net5 = GameObject.Find("");
+  public GameObject targeting_net5;
   
-  public GameObject targeting_net6 = GameObject.Find("");
+  public GameObject targeting_net6;
   
-  public GameObject targeting_net7 = GameObject.Find("");
+  public GameObject targeting_net7;
   
-  public GameObject targeting_net8 = GameObject.Find("");
+  public GameObject targeting_net8;
   
-  public GameObject targeting_net9 = GameObject.Find("");
+  public GameObject targeting_net9;
   
-  public GameObject targeting_net10 = GameObject.Find("");
+  public GameObject targeting_net10;
   
-  public GameObject targeting_net11 = GameObject.Find("");
+  public GameObject targeting_net11;
   
-  public GameObject targeting_net12 = GameObject.Find("");
+  public GameObject targeting_net12;
   
-  public GameObject targeting_net13 = GameObject.Find("");
+  public GameObject targeting_net13;
   
-  public GameObject targeting_net14 = GameObject.Find("");
+  public GameObject targeting_net14;
   
-  public GameObject targeting_net15 = GameObject.Find("");
+  public GameObject targeting_net15;
   
-  public GameObject targeting_net16 = GameObject.Find("");
+  public GameObject targeting_net16;
   
-  public GameObject targeting_net17 = GameObject.Find("");
+  public GameObject targeting_net17;
   
-  public GameObject targeting_net18 = GameObject.Find("");
+  public GameObject targeting_net18;
   
-  public GameObject targeting_net19 = GameObject.Find("");
+  public GameObject targeting_net19;
   
-  public GameObject targeting_net20 = GameObject.Find("");
+  public GameObject targeting_net20;
   
-  public GameObject targeting_net21 = GameObject.Find("");
+  public GameObject targeting_net21;
   
-  public GameObject targeting_net22 = GameObject.Find("");
+  public GameObject targeting_net22;
   
-  public GameObject targeting_net23 = GameObject.Find("");
+  public GameObject targeting_net23;
   
-  public GameObject targeting_net24 = GameObject.Find("");
+  public GameObject targeting_net24;
   
-  public GameObject targeting_net25 = GameObject.Find("");
+  public GameObject targeting_net25;
   
-  public GameObject targeting_net26 = GameObject.Find("");
+  public GameObject targeting_net26;
   
-  public GameObject targeting_net27 = GameObject.Find("");
+  public GameObject targeting_net27;
   
-  public GameObject targeting_net28 = GameObject.Find("");
+  public GameObject targeting_net28;
   
-  public GameObject targeting_net29 = GameObject.Find("");
+  public GameObject targeting_net29;
   
-  public GameObject targeting_net30 = GameObject.Find("");
+  public GameObject targeting_net30;
   
-  public GameObject targeting_net31 = GameObject.Find("");
+  public GameObject targeting_net31;
   
-  public GameObject targeting_net32 = GameObject.Find("");
+  public GameObject targeting_net32;
   
-  public GameObject targeting_net33 = GameObject.Find("");
+  public GameObject targeting_net33;
   
-  public GameObject targeting_net34 = GameObject.Find("");
+  public GameObject targeting_net34;
   
-  public GameObject targeting_net35 = GameObject.Find("");
+  public GameObject targeting_net35;
   
-  public GameObject targeting_net36 = GameObject.Find("");
+  public GameObject targeting_net36;
   
-  public GameObject targeting_net37 = GameObject.Find("");
+  public GameObject targeting_net37;
   
-  public GameObject targeting_net38 = GameObject.Find("");
+  public GameObject targeting_net38;
   
-  public GameObject targeting_net39 = GameObject.Find("");
+  public GameObject targeting_net39;
   
-  public GameObject targeting_net40 = GameObject.Find("");
+  public GameObject targeting_net40;
   
-  public GameObject targeting_net41 = GameObject.Find("");
+  public GameObject targeting_net41;
   
-  public GameObject targeting_net42 = GameObject.Find("");
+  public GameObject targeting_net42;
   
-  public GameObject targeting_net43 = GameObject.Find("");
+  public GameObject targeting_net43;
   
-  public GameObject targeting_net44 = GameObject.Find("");
+  public GameObject targeting_net44;
   
-  public GameObject targeting_net45 = GameObject.Find("");
+  public GameObject targeting_net45;
   
-  public GameObject targeting_net46 = GameObject.Find("");
+  public GameObject targeting_net46;
   
-  public GameObject targeting_net47 = GameObject.Find("");
+  public GameObject targeting_net47;
   
-  public GameObject targeting_net48 = GameObject.Find("");
+  public GameObject targeting_net48;
   
-  public GameObject targeting_net49 = GameObject.Find("");
+  public GameObject targeting_net49;
   
-  public GameObject targeting_net50 = GameObject.Find("");
+  public GameObject targeting_net50;
   
-  public GameObject targeting_net51 = GameObject.Find("");
+  public GameObject targeting_net51;
   
-  public GameObject targeting_net52 = GameObject.Find("");
+  public GameObject targeting_net52;
   
-  public GameObject targeting_net53 = GameObject.Find("");
+  public GameObject targeting_net53;
   
-  public GameObject targeting_net54 = GameObject.Find("");
+  public GameObject targeting_net54;
   
-  public GameObject targeting_net55 = GameObject.Find("");
+  public GameObject targeting_net55;
   
-  public GameObject targeting_net56 = GameObject.Find("");
+  public GameObject targeting_net56;
   
-  public GameObject targeting_net57 = GameObject.Find("");
+  public GameObject targeting_net57;
   
-  public GameObject targeting_net58 = GameObject.Find("");
+  public GameObject targeting_net58;
   
-  public GameObject targeting_net59 = GameObject.Find("");
+  public GameObject targeting_net59;
   
-  public GameObject targeting_net60 = GameObject.Find("");
+  public GameObject targeting_net60;
   
-  public GameObject targeting_net61 = GameObject.Find("");
+  public GameObject targeting_net61;
   
-  public GameObject targeting_net62 = GameObject.Find("");
+  public GameObject targeting_net62;
   
-  public GameObject targeting_net63 = GameObject.Find("");
+  public GameObject targeting_net63;
   
-  public GameObject targeting_net64 = GameObject.Find("");
+  public GameObject targeting_net64;
   
-  public GameObject targeting_net65 = GameObject.Find("");
+  public GameObject targeting_net65;
   
-  public GameObject targeting_net66 = GameObject.Find("");
+  public GameObject targeting_net66;
   
-  public GameObject targeting_net67 = GameObject.Find("");
+  public GameObject targeting_net67;
   
-  public GameObject targeting_net68 = GameObject.Find("");
+  public GameObject targeting_net68;
   
-  public GameObject targeting_net69 = GameObject.Find("");
+  public GameObject targeting_net69;
   
-  public GameObject targeting_net70 = GameObject.Find("");
+  public GameObject targeting_net70;
   
-  public GameObject targeting_net71 = GameObject.Find("");
+  public GameObject targeting_net71;
   
-  public GameObject targeting_net72 = GameObject.Find("");
+  public GameObject targeting_net72;
   
-  public GameObject targeting_net73 = GameObject.Find("");
+  public GameObject targeting_net73;
   
-  public GameObject targeting_net74 = GameObject.Find("");
+  public GameObject targeting_net74;
   
-  public GameObject targeting_net75 = GameObject.Find("");
+  public GameObject targeting_net75;
   
-  public GameObject targeting_net76 = GameObject.Find("");
+  public GameObject targeting_net76;
   
-  public GameObject targeting_net77 = GameObject.Find("");
+  public GameObject targeting_net77;
   
-  public GameObject targeting_net78 = GameObject.Find("");
+  public GameObject targeting_net78;
   
-  public GameObject targeting_net79 = GameObject.Find("");
+  public GameObject targeting_net79;
   
-  public GameObject targeting_net80 = GameObject.Find("");
+  public GameObject targeting_net80;
   
 /// <summary>
 /// Start shrinks the net to a uniform 0.25 and hides frames 0 to 60. Every targeting_net field must
-/// be assigned, otherwise the first access throws. The field initialisers call GameObject.Find,
-/// which Unity does not allow in field initialisers, so they need to be set in the inspector.
+/// be assigned in the inspector, otherwise the first access throws.
 /// </summary>
 public virtual void Start () {
   temp = transform.localPosition;

@@ -7,10 +7,10 @@ using UnityEngine;
 /// </summary>
 [Serializable]
 public class place_on_animation_control : MonoBehaviour {
-	public GameObject upbuttonwiggle= GameObject.Find("");
-	public GameObject downbuttonwiggle= GameObject.Find("");
-	public GameObject leftbuttonwiggle= GameObject.Find("");
-	public GameObject rightbuttonwiggle= GameObject.Find("");
+	public GameObject upbuttonwiggle;
+	public GameObject downbuttonwiggle;
+	public GameObject leftbuttonwiggle;
+	public GameObject rightbuttonwiggle;
 	public int xxpos=0;
 	public int yypos=0;
 	public float timetest=0;

@@ -21,15 +21,7 @@ public class rigid_body : MonoBehaviour {
  public bool       flag;
  
  public rigid_body (){
-  main_approach_target = GameObject.Find("");
   main_approach_target_approach = 400f;
-  bigfireball = GameObject.Find("");
-  para1 = GameObject.Find("");
-  para2 = GameObject.Find("");
-  para3 = GameObject.Find("");
-  para1render = GameObject.Find("");
-  para2render = GameObject.Find("");
-  para3render = GameObject.Find("");
   stopmotionAtY = 100f;
   speed = 1f;
   flag = true;

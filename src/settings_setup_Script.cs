@@ -5,8 +5,8 @@ using UnityEngine.UI;
 [System.Serializable]
 public class settings_setup_Script : MonoBehaviour {
 	public Slider mySlider;
-	public GameObject textsettingsvolume = GameObject.Find("");
-	public GameObject soundvolume = GameObject.Find("");
+	public GameObject textsettingsvolume;
+	public GameObject soundvolume;
 	public int slidertemp;
 
 	public void Start()

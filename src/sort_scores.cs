@@ -71,27 +71,6 @@ public class sort_scores : MonoBehaviour
 
     public sort_scores()
     {
-        inputname = GameObject.Find(string.Empty);
-        scr1 = GameObject.Find(string.Empty);
-        scr2 = GameObject.Find(string.Empty);
-        scr3 = GameObject.Find(string.Empty);
-        scr4 = GameObject.Find(string.Empty);
-        scr5 = GameObject.Find(string.Empty);
-        scr6 = GameObject.Find(string.Empty);
-        scr7 = GameObject.Find(string.Empty);
-        scr8 = GameObject.Find(string.Empty);
-        scr9 = GameObject.Find(string.Empty);
-        scr10 = GameObject.Find(string.Empty);
-        nam1 = GameObject.Find(string.Empty);
-        nam2 = GameObject.Find(string.Empty);
-        nam3 = GameObject.Find(string.Empty);
-        nam4 = GameObject.Find(string.Empty);
-        nam5 = GameObject.Find(string.Empty);
-        nam6 = GameObject.Find(string.Empty);
-        nam7 = GameObject.Find(string.Empty);
-        nam8 = GameObject.Find(string.Empty);
-        nam9 = GameObject.Find(string.Empty);
-        nam10 = GameObject.Find(string.Empty);
         test = "none";
     }
 

@@ -3,7 +3,7 @@ using UnityEngine;
 
 [System.Serializable]
 public class spider_move_foward : MonoBehaviour {
-	public GameObject mainobject = GameObject.Find("");
+	public GameObject mainobject;
 	public float speed;
 	public float xlocatespider;
 	public float locatei;

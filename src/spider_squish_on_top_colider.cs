@@ -3,8 +3,8 @@ using UnityEngine;
 
 [System.Serializable]
 public class spider_squish_on_top_colider : MonoBehaviour {
-	public GameObject destroy1 = GameObject.Find("");
-	public GameObject object_enable = GameObject.Find("");
+	public GameObject destroy1;
+	public GameObject object_enable;
 	public float isdoomed;
 	public AudioClip explodeSound;
 

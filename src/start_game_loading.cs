@@ -5,7 +5,7 @@ using UnityEngine.UI;
 
 [System.Serializable]
 public class start_game_loading : MonoBehaviour {
-	public GameObject loading_t_38_bold_yel = GameObject.Find("");
+	public GameObject loading_t_38_bold_yel;
 
 	public void Start()
 	{

@@ -6,32 +6,32 @@ using UnityEngine;
 [System.Serializable]
 public class switch_start_score : MonoBehaviour
 {
-	public GameObject top_ten_z_focus = GameObject.Find("");
-	public GameObject scr1 = GameObject.Find("");
-	public GameObject scr2 = GameObject.Find("");
-	public GameObject scr3 = GameObject.Find("");
-	public GameObject scr4 = GameObject.Find("");
-	public GameObject scr5 = GameObject.Find("");
-	public GameObject scr6 = GameObject.Find("");
-	public GameObject scr7 = GameObject.Find("");
-	public GameObject scr8 = GameObject.Find("");
-	public GameObject scr9 = GameObject.Find("");
-	public GameObject scr10 = GameObject.Find("");
-	public GameObject nam1 = GameObject.Find("");
-	public GameObject nam2 = GameObject.Find("");
-	public GameObject nam3 = GameObject.Find("");
-	public GameObject nam4 = GameObject.Find("");
-	public GameObject nam5 = GameObject.Find("");
-	public GameObject nam6 = GameObject.Find("");
-	public GameObject nam7 = GameObject.Find("");
-	public GameObject nam8 = GameObject.Find("");
-	public GameObject nam9 = GameObject.Find("");
-	public GameObject nam10 = GameObject.Find("");
-	public GameObject btn1_mov = GameObject.Find("");
-	public GameObject btn2_mov = GameObject.Find("");
-	public GameObject btn3_mov = GameObject.Find("");
-	public GameObject btn4_mov = GameObject.Find("");
-	public GameObject sprite1_mov = GameObject.Find("");
+	public GameObject top_ten_z_focus;
+	public GameObject scr1;
+	public GameObject scr2;
+	public GameObject scr3;
+	public GameObject scr4;
+	public GameObject scr5;
+	public GameObject scr6;
+	public GameObject scr7;
+	public GameObject scr8;
+	public GameObject scr9;
+	public GameObject scr10;
+	public GameObject nam1;
+	public GameObject nam2;
+	public GameObject nam3;
+	public GameObject nam4;
+	public GameObject nam5;
+	public GameObject nam6;
+	public GameObject nam7;
+	public GameObject nam8;
+	public GameObject nam9;
+	public GameObject nam10;
+	public GameObject btn1_mov;
+	public GameObject btn2_mov;
+	public GameObject btn3_mov;
+	public GameObject btn4_mov;
+	public GameObject sprite1_mov;
 	public float btn1tmp = 0f;
 	public float btn2tmp = 0f;
 	public float btn3tmp = 0f;
@@ -204,16 +204,16 @@ public class ifappleaddalaiesing : MonoBehaviour
 [System.Serializable]
 public class analog_fast : MonoBehaviour
 {
-	public GameObject mssg_tsg = GameObject.Find("");
-	public GameObject targeted = GameObject.Find("");
-	public GameObject speedup = GameObject.Find("");
+	public GameObject mssg_tsg;
+	public GameObject targeted;
+	public GameObject speedup;
 	public string joypad_string_data = "none.";
-	public GameObject analog_stick = GameObject.Find("");
-	public GameObject analog_button = GameObject.Find("");
-	public GameObject analog_xaxis = GameObject.Find("");
-	public GameObject analog_yaxis = GameObject.Find("");
-	public GameObject analog_bpress = GameObject.Find("");
-	public GameObject show_touch_nummbers = GameObject.Find("");
+	public GameObject analog_stick;
+	public GameObject analog_button;
+	public GameObject analog_xaxis;
+	public GameObject analog_yaxis;
+	public GameObject analog_bpress;
+	public GameObject show_touch_nummbers;
 	public Animator Anim_speedup;
 	public Animator Anim_target;
 	public float timetemp = 0f;
@@ -230,20 +230,20 @@ public class analog_fast : MonoBehaviour
 	public bool UseMouseInstead = true;
 	public bool troubleshooting = true;
 	public bool fps = true;
-	public GameObject fps_test = GameObject.Find("");
-	public GameObject troubleshootingX = GameObject.Find("");
-	public GameObject troubleshootingY = GameObject.Find("");
+	public GameObject fps_test;
+	public GameObject troubleshootingX;
+	public GameObject troubleshootingY;
 	public int tpos = 0;
 	public int tpos2 = 0;
 	public int tpos3 = 0;
 	public int ttx = 0;
 	public int tty = 0;
-	public GameObject refCanvas = GameObject.Find("");
-	public GameObject upbuttonwiggle = GameObject.Find("");
-	public GameObject downbuttonwiggle = GameObject.Find("");
-	public GameObject leftbuttonwiggle = GameObject.Find("");
-	public GameObject rightbuttonwiggle = GameObject.Find("");
-	public GameObject firebuttonwiggle = GameObject.Find("");
+	public GameObject refCanvas;
+	public GameObject upbuttonwiggle;
+	public GameObject downbuttonwiggle;
+	public GameObject leftbuttonwiggle;
+	public GameObject rightbuttonwiggle;
+	public GameObject firebuttonwiggle;
 	public virtual void Start()
 	{
 		// A stored FPS of 1 can only switch the counter on. When the key is absent, fps keeps its
@@ -567,7 +567,7 @@ public class analog_fast : MonoBehaviour
 public class audio_effects_up : MonoBehaviour
 {
 	public AudioClip impact;
-	public GameObject firebuttonwiggle = GameObject.Find("");
+	public GameObject firebuttonwiggle;
 	public virtual void Start()
 	{
 		// Stops any play-on-awake, so the clip is silent until the fire input first arrives.
@@ -597,8 +597,8 @@ public class direction_Control_back_foward : MonoBehaviour
 {
 	public float speed = 1;
 	public float jumpspeed = 1;
-	public GameObject upbuttonwiggle = GameObject.Find("");
-	public GameObject downbuttonwiggle = GameObject.Find("");
+	public GameObject upbuttonwiggle;
+	public GameObject downbuttonwiggle;
 	public float timetest = 0f;
 	public virtual void Start()
 	{
@@ -635,8 +635,8 @@ public class direction_control : MonoBehaviour
 {
 	public float speed = 1;
 	public float jumpspeed = 1;
-	public GameObject rightbuttonwiggle = GameObject.Find("");
-	public GameObject leftbuttonwiggle = GameObject.Find("");
+	public GameObject rightbuttonwiggle;
+	public GameObject leftbuttonwiggle;
 	public float timetest = 0f;
 	public virtual void Start()
 	{
@@ -671,7 +671,7 @@ public class direction_jump : MonoBehaviour
 	public float speed = 1;
 	public float jumpspeed = 1;
 	public int keybounce = 0;
-	public GameObject firebuttonwiggle = GameObject.Find("");
+	public GameObject firebuttonwiggle;
 	public float timetest = 0;
 	public int tpos = 0;
 	public virtual void Start()
@@ -714,7 +714,7 @@ public class fire_action_change : MonoBehaviour
 {
 	public float currentScale = 0;
 	public float actionScale = 1;
-	public GameObject firebuttonwiggle = GameObject.Find("");
+	public GameObject firebuttonwiggle;
 	public bool keydowntest = false;
 	public float timetest = 0;
 	public virtual void Start()

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 public class tilt_car_3d_direction : MonoBehaviour {
 
 
-public GameObject textObject = GameObject.Find("Text2");
+public GameObject textObject;
 public float foward_Speed = 10.0f;
 public float moveSpeed = 10.0f;
 public float turnSpeed = 50.0f;
@@ -20,6 +20,10 @@ private object posDifference;
 private object rotation;
 public float center;
 
+
+public virtual void  Start (){
+	textObject = GameObject.Find("Text2");
+}
 
 // Update is called once per frame
 

@@ -2,8 +2,8 @@ using UnityEngine;
 
 [System.Serializable]
 public class training_timing : MonoBehaviour {
-    public GameObject controlcube = GameObject.Find("");
-    public GameObject buttoncube = GameObject.Find("");
+    public GameObject controlcube;
+    public GameObject buttoncube;
 
 
     public AudioClip verbal_10_Seonds_left;

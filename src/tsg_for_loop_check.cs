@@ -3,8 +3,8 @@ using UnityEngine;
 [System.Serializable]
 public class tsg_for_loop_check : MonoBehaviour {
 public bool is_tsg;
-public GameObject cartx = GameObject.Find("");
-public GameObject cartz = GameObject.Find("");
+public GameObject cartx;
+public GameObject cartz;
 public float locatez;
 public float locatex;
 

@@ -5,8 +5,9 @@ using Xunit;
 public class IntroTests : Scene {
 	[Fact]
 	public void J1_TypesThePresentsLineWithBlinkingCursorThenLoadsLevel2() {
-		var text = Label("Text");
+		// The scene may load the logo before its Text object.
 		Add<WAIT_5_THEN_LOAD_GAME_MENU>("logo");
+		var text = Label("Text");
 		Frames(40);
 		Assert.Equal("IN_D[]", Shown(text));
 		Frames(39);
@@ -21,8 +22,9 @@ public class IntroTests : Scene {
 
 	[Fact]
 	public void J2_SlowLogoShowsNoCursorBefore2580ThenTypesInDeep() {
-		var text = Label("Text");
+		// The scene may load the logo before its Text object.
 		Add<TORTEZO_START_UP>("logo");
+		var text = Label("Text");
 		Frames(1289);
 		Assert.Equal("", Shown(text));
 		Frames(1);
