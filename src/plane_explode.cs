@@ -11,16 +11,13 @@ public class plane_explode : MonoBehaviour {
  public bool       rigidtruee;
  
  public plane_explode (){
-  plane_body = GameObject.Find("");
-  crashingplane = GameObject.Find("");
-  bigfireball = GameObject.Find("");
-  distanceplanex = plane_body.transform.localPosition.x;
   flag = true;
   rigidtruee = true;
  }
  
  // Use this for initialization
  void Start () {
+  distanceplanex = plane_body.transform.localPosition.x;
   flag = true;
  }
  
@@ -34,9 +31,9 @@ public class plane_explode : MonoBehaviour {
  
  void Update () {
   distanceplanex = plane_body.transform.localPosition.x;
-  // flag drops once plane_body passes crashingplane's x plus distance_offsetx; only Start sets it
-  // true again.
-  if (plane_body.transform.localPosition.x > crashingplane.transform.localPosition.x+distance_offsetx&&flag)
+  // flag drops once plane_body passes crashingplane's x plus distance_offsetx, while crashingplane
+  // is there; only Start sets it true again.
+  if (crashingplane && plane_body.transform.localPosition.x > crashingplane.transform.localPosition.x+distance_offsetx&&flag)
    flag = false;
  }
 }

@@ -32,13 +32,18 @@ namespace UnityEngine {
 
 		public GameObject() : this("New Game Object") { }
 
+		readonly Transform ownTransform;
+
 		public GameObject(string name) {
 			this.name = name;
 			all.Add(this);
-			transform = AddComponent<Transform>();
+			ownTransform = AddComponent<Transform>();
 		}
 
-		public Transform transform { get; }
+		/// <summary>Throws once the object is destroyed, as the engine does.</summary>
+		public Transform transform {
+			get { return destroyed ? throw new InvalidOperationException(name + " has been destroyed") : ownTransform; }
+		}
 		public GameObject gameObject { get { return this; } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public AudioSource audio { get { return GetComponent<AudioSource>(); } }

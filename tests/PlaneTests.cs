@@ -28,27 +28,30 @@ public class PlaneTests : Scene {
 	}
 
 	[Fact]
-	public void J45_KeptDespiteItsConstructorAndAContactDestroysTheCrashingPlane() {
+	public void J45_AContactDestroysTheCrashingPlaneAndNothingThrowsBeforeOrAfter() {
 		var body = new GameObject("plane body");
 		body.AddComponent<Rigidbody>();
-		var explode = body.AddComponent<plane_explode>();
-		Assert.NotNull(explode);
-		Assert.Same(explode, body.GetComponent<plane_explode>());
-		explode.plane_body = new GameObject("plane");
-		explode.crashingplane = new GameObject("crashing");
-		explode.crashingplane.transform.position = new Vector3(100, 0, 0);
-		explode.distance_offsetx = 20;
-		explode.plane_body.transform.position = new Vector3(120, 0, 0);
-		Frames(1);
-		Assert.True(explode.flag);
-		explode.plane_body.transform.position = new Vector3(121, 0, 0);
-		Frames(1);
-		Assert.False(explode.flag);
-		Assert.Equal(121, explode.distanceplanex);
-		body.SendMessage("OnTriggerEnter", Contact());
-		Assert.True(body.GetComponent<Rigidbody>().isKinematic);
-		Frames(1);
+		plane_explode explode = null;
+		var logged = Logged(() => {
+			explode = body.AddComponent<plane_explode>();
+			explode.plane_body = new GameObject("plane");
+			explode.crashingplane = new GameObject("crashing");
+			explode.crashingplane.transform.position = new Vector3(100, 0, 0);
+			explode.distance_offsetx = 20;
+			explode.plane_body.transform.position = new Vector3(120, 0, 0);
+			Frames(1);
+			Assert.True(explode.flag);
+			Assert.True(explode.rigidtruee);
+			explode.plane_body.transform.position = new Vector3(121, 0, 0);
+			Frames(1);
+			Assert.False(explode.flag);
+			Assert.Equal(121, explode.distanceplanex);
+			body.SendMessage("OnTriggerEnter", Contact());
+			Assert.True(body.GetComponent<Rigidbody>().isKinematic);
+			Frames(2);
+		});
 		Assert.False(explode.crashingplane);
+		Assert.Equal("", logged);
 	}
 
 	[Fact]

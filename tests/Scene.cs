@@ -50,6 +50,15 @@ public abstract class Scene {
 		return other;
 	}
 
+	/// <summary>The script exceptions that the engine logged while the action ran.</summary>
+	protected static string Logged(System.Action action) {
+		var log = new System.IO.StringWriter();
+		var before = System.Console.Error;
+		System.Console.SetError(log);
+		try { action(); } finally { System.Console.SetError(before); }
+		return log.ToString();
+	}
+
 	protected static void Near(Quaternion expected, Quaternion actual) {
 		Assert.Equal(new[] { expected.x, expected.y, expected.z, expected.w }.Select(v => System.Math.Round(v, 4)),
 			new[] { actual.x, actual.y, actual.z, actual.w }.Select(v => System.Math.Round(v, 4)));
