@@ -27,14 +27,14 @@ public bool TEMPDIR;
 	// Turns back once local z passes 120 or -120.
 	if(transform.localPosition.z>120){TEMPDIR = false;
 	int temp5 = 180;
-	Quaternion temp6 = childmotion.transform.localRotation;
+	Vector3 temp6 = childmotion.transform.localEulerAngles;
 	temp6.y = temp5;
-	childmotion.transform.localRotation = temp6;
+	childmotion.transform.localEulerAngles = temp6;
 	}
 	if(transform.localPosition.z<-120){TEMPDIR = true;
 	int temp7 = 0;
-	Quaternion temp8 = childmotion.transform.localRotation;
+	Vector3 temp8 = childmotion.transform.localEulerAngles;
 	temp8.y = temp7;
-	childmotion.transform.localRotation = temp8;}
+	childmotion.transform.localEulerAngles = temp8;}
 	}
 }

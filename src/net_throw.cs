@@ -563,7 +563,7 @@ public virtual void Update () {
       // than skipping frames.
       temprange += 1;
       
-      // The non-colliding flight clamps at range_loop_end. Once a trigger has set trigger_collide,
+      // The non-colliding flight clamps at range_loop_end. Once a seagull has set trigger_collide,
       // this clamp is skipped, and the index may climb on towards range_loop_colide_end.
       if (((temprange > range_loop_end) && trigger_collide == 0)) {
         temprange = range_loop_end;
@@ -913,12 +913,12 @@ public virtual void Update () {
     
     // The reset compares total time in flight against remove_seconds, checked after this frame's
     // time is added. If remove_seconds is 0 or negative, the net resets on its first frame.
-    // flag_targeted is not cleared here, so a net that has latched once ignores later seagull
-    // contacts.
+    // flag_targeted is cleared here too, so the next throw can latch a seagull again.
     if ((counthrow > remove_seconds)) {
       counthrow = 0;
       xthrow = 0;
       trigger_collide = 0;
+      flag_targeted = false;
       
       // Local position returns to the origin on reset, not to the launch point. The next throw
       // moves it back to the launch point when counthrow is 0.
@@ -1071,7 +1071,7 @@ public virtual void Update () {
   targeting_y = targeting_location.transform.localPosition.y;
   targeting_z = targeting_location.transform.localPosition.z;
   
-  // This runs every frame, whether or not a throw is active. A trigger contact while idle
+  // This runs every frame, whether or not a throw is active. A seagull contact while idle
   // therefore also drags the net. targetAttack is world space, so the motion uses
   // transform.position, not the local position used elsewhere.
   if (trigger_collide == 1) {
@@ -1081,10 +1081,8 @@ public virtual void Update () {
 }
 
   public virtual void OnTriggerEnter(Collider other) {
-    // Any trigger contact sets trigger_collide, even one that is not a seagull and even after
-    // latching. This unclamps the animation and enables the MoveTowards drag, and it lasts until
-    // the reset clears it.
-    trigger_collide = 1;
+    // Only a seagull contact sets trigger_collide. This unclamps the animation and enables the
+    // MoveTowards drag, and it lasts until the reset clears it.
     if (!flag_targeted) {
       
       tempobject = other.gameObject.name;

@@ -176,12 +176,6 @@ public class running_script : MonoBehaviour {
 			locatx = location23;
 		if (postionpath == 24)
 			locatx = location24;
-		int cdrr;
-		int tyu;
-		// Arrival compares the truncated sums of x+y+z, so coordinate sums of 10.9 and 10.2 both
-		// count as 10 and match.
-		cdrr = (int)(transform.position.x + transform.position.y + transform.position.z);
-		tyu = (int)(locatx.transform.position.x + locatx.transform.position.y + locatx.transform.position.z);
 		count = count + timecache;
 
 		// Takes one step every 0.1333 s of smoothed time, about 7.5 steps per second. Each step
@@ -190,7 +184,8 @@ public class running_script : MonoBehaviour {
 		{
 			count = 0;
 
-			if (cdrr != tyu)
+			// The waypoint is reached once MoveTowards has landed on it.
+			if (transform.position != locatx.transform.position)
 			{
 				transform.position = Vector3.MoveTowards(new Vector3(transform.position.x, transform.position.y + walkdirection, transform.position.z), locatx.transform.position, fastmove_tsg);
 			}

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's built-in components (not the engine): plain holders, nothing is
 // drawn, heard or simulated.
+using System;
 using System.Collections.Generic;
 
 namespace UnityEngine {
@@ -13,6 +14,24 @@ namespace UnityEngine {
 
 		public Vector3 localPosition { get { return position; } set { position = value; } }
 		public Quaternion localRotation { get { return rotation; } set { rotation = value; } }
+
+		/// <summary>The rotation as degrees in 0..360 about x, y and z (applied z, then x, then y).</summary>
+		public Vector3 eulerAngles {
+			get {
+				float x = rotation.x, y = rotation.y, z = rotation.z, w = rotation.w;
+				return new Vector3(Degrees(Math.Asin(Math.Clamp(2 * (w * x - y * z), -1, 1))),
+					Degrees(Math.Atan2(2 * (x * z + w * y), 1 - 2 * (x * x + y * y))),
+					Degrees(Math.Atan2(2 * (x * y + w * z), 1 - 2 * (x * x + z * z))));
+			}
+			set { rotation = Quaternion.Euler(value.x, value.y, value.z); }
+		}
+
+		public Vector3 localEulerAngles { get { return eulerAngles; } set { eulerAngles = value; } }
+
+		static float Degrees(double radians) {
+			var degrees = (float)(radians * 180 / Math.PI);
+			return degrees < 0 ? degrees + 360 : degrees;
+		}
 
 		public void Translate(Vector3 translation) { Translate(translation, Space.Self); }
 

@@ -90,7 +90,7 @@ public class MotionTests : Scene {
 		Frames(122, 0.5f);
 		Assert.Equal(122, walker.transform.position.z, 3);
 		Assert.False(walker.TEMPDIR);
-		Assert.Equal(180, walker.childmotion.transform.rotation.y);
+		Near(Quaternion.Euler(0, 180, 0), walker.childmotion.transform.rotation);
 		Frames(1, 0.5f);
 		Assert.Equal(120, walker.transform.position.z, 3);
 	}
@@ -118,6 +118,16 @@ public class MotionTests : Scene {
 		}
 		Assert.Equal("endstory", Application.loadedLevelName);
 		Assert.Equal(points[26].transform.position, runner.transform.position);
+	}
+
+	[Fact]
+	public void J56_AFarWaypointIsNotReachedThoughItsCoordinatesSumTheSame() {
+		var runner = Fill(Add<running_script>("runner"));
+		runner.postionpath = -2;
+		runner.location_2.transform.position = new Vector3(5, 0, -5);
+		Frames(56, 0.1f);
+		Assert.Equal(-2, runner.postionpath);
+		Assert.InRange(runner.transform.position.x, 0.5f, 5);
 	}
 
 	[Fact]

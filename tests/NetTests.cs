@@ -62,6 +62,8 @@ public class NetTests : Scene {
 		Assert.Equal(0, net.trigger_collide);
 		Assert.Equal(-1, Shown(frames));
 		Assert.Equal(Vector3.zero, net.transform.position);
+		net.gameObject.SendMessage("OnTriggerEnter", Contact("seagull_control", new Vector3(-5, 8, 1)));
+		Assert.Equal(new Vector3(-5, 8, 0), net.transform.position);
 	}
 
 	[Fact]
@@ -69,7 +71,7 @@ public class NetTests : Scene {
 		var net = Net(out _);
 		net.gameObject.SendMessage("OnTriggerEnter", Contact("seagull_control(Clone)", new Vector3(20, 30, 40)));
 		Assert.False(net.flag_targeted);
-		Assert.Equal(1, net.trigger_collide);
+		Assert.Equal(0, net.trigger_collide);
 		Assert.Equal("", net.tempobject);
 		Assert.Equal(Vector3.zero, net.transform.position);
 	}
@@ -166,6 +168,7 @@ public class NetTests : Scene {
 		Frames(1, 0.1f);
 		Assert.Equal(0.5f, squish.transform.localScale.y, 3);
 		Frames(3, 0.1f);
+		Assert.Equal(0, squish.transform.localScale.y);
 		Assert.True(squish && squish.destroy1);
 		Assert.False(squish.object_enable.renderer.enabled);
 		Frames(2, 0.1f);
