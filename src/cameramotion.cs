@@ -32,8 +32,9 @@ public class cameramotion : MonoBehaviour {
 			camera.fieldOfView = Mathf.Lerp(camera.fieldOfView, zoom, Time.deltaTime * smooth);
 		else
 			camera.fieldOfView = Mathf.Lerp(camera.fieldOfView, normal, Time.deltaTime * smooth);
-		// A second ease toward normal, offset by time_in, runs every frame after the zoom step.
-		camera.fieldOfView = Mathf.Lerp(camera.fieldOfView + time_in, normal, Time.deltaTime * smooth);
+		// While not zoomed, a second ease toward normal, offset by time_in, follows.
+		if (isZoomed != tyu)
+			camera.fieldOfView = Mathf.Lerp(camera.fieldOfView + time_in, normal, Time.deltaTime * smooth);
 	}
 
 	public void Main()

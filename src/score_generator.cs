@@ -86,7 +86,8 @@ if(RESETSCORES  == true)
 	PlayerPrefs.SetInt ("total3",2200);
 	PlayerPrefs.SetInt ("total4",1670);
 	PlayerPrefs.SetInt ("total5",400);	
-		
+	// Shows the restored table.
+	Start ();
 	}
 	
 

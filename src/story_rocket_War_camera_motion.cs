@@ -84,10 +84,10 @@ transform.position = pos3;
 pos3 = transform.position;
 pos3.x = pos3.x*.98f+1.64f;
 transform.position = pos3;
-Quaternion rot = transform.rotation;
-// This writes a raw quaternion component, not an angle.
+Vector3 rot = transform.eulerAngles;
+// The yaw eases the same way, toward 182 degrees.
 rot.y = rot.y*.98f+3.64f;
-transform.rotation = rot;
+transform.eulerAngles = rot;
 
 general_talking.Play("talking");
 

@@ -277,7 +277,8 @@ public class analog_fast : MonoBehaviour
 		tmp2 = xpos - 74;
 		tmp1 = ypos - 92;
 		// xpos and ypos are both 0 only when Update saw no touch. This recentres the stick and
-		// zeroes both axes. The box test below then fails, because tmp1 = -92.
+		// zeroes both axes and their ttx and tty caches. The box test below then fails, because
+		// tmp1 = -92.
 		if (xpos == 0 && ypos == 0)
 		{
 			var vec3_1 = new Vector3(0, 0);
@@ -289,6 +290,8 @@ public class analog_fast : MonoBehaviour
 			analog_stick.transform.localPosition = vec3_1;
 			analog_xaxis.GetComponent<UnityEngine.UI.Text>().text = "0";
 			analog_yaxis.GetComponent<UnityEngine.UI.Text>().text = "0";
+			ttx = 0;
+			tty = 0;
 		}
 		;
 		// Only offsets strictly inside ±82 pixels move the stick. Outside that box, the stick and
@@ -520,8 +523,9 @@ public class analog_fast : MonoBehaviour
 			else
 			{
 				// Only the first two touches drive the controls. The second pass runs after the
-				// first, so one touch can work the stick while the other works fire. Where both
-				// land in the same area, the second touch's result is the one left showing.
+				// first, so one touch can work the stick while the other works fire; the second
+				// pass leaves a fire press by the first touch held. Where both land on the stick,
+				// the second touch's result is the one left showing.
 				xpos = (int) tmpArray[0].position.x;
 				ypos = (int) tmpArray[0].position.y;
 				Setupjoypad();
@@ -532,7 +536,8 @@ public class analog_fast : MonoBehaviour
 					xpos = (int) tmpArray[1].position.x;
 					ypos = (int) tmpArray[1].position.y;
 					Setupjoypad();
-					Setupfirebutton();
+					if (analog_bpress.GetComponent<UnityEngine.UI.Text>().text != "1")
+						Setupfirebutton();
 					SetupBonusbuttons();
 				}
 			}

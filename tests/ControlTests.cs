@@ -125,6 +125,9 @@ public class ControlTests : Scene {
 		Point(74 + 83, 92);
 		Assert.Equal(new Vector3(-4, -21, 0).ToString(), stick.analog_stick.transform.localPosition.ToString());
 		Assert.Equal("0", Shown(stick.analog_xaxis));
+		Point(0, 0);
+		Point(74 - 14, 92 - 41);
+		Assert.Equal(new[] { "0", "-6" }, new[] { Shown(stick.analog_xaxis), Shown(stick.analog_yaxis) });
 	}
 
 	[Fact]
@@ -142,6 +145,10 @@ public class ControlTests : Scene {
 		Assert.Equal(0, stick.analog_button.transform.localPosition.z);
 		Assert.Equal(new Vector3(10, 20, 0).ToString(), stick.analog_stick.transform.localPosition.ToString());
 		Assert.Equal("0", Shown(stick.analog_yaxis));
+		Input.touches = new[] { new Touch { position = new Vector2(462, 70) }, new Touch { position = new Vector2(80, 100) } };
+		Frames(1);
+		Assert.Equal("1", Shown(stick.analog_bpress));
+		Assert.Equal(new Vector3(16, 28, 0).ToString(), stick.analog_stick.transform.localPosition.ToString());
 	}
 
 	[Fact]
@@ -304,7 +311,7 @@ public class ControlTests : Scene {
 		Input.SetKey("z", true);
 		Frames(30, 0.1f);
 		Assert.Equal("(20, 10, 0)", glide.transform.position.ToString());
-		Assert.Equal(46.667f, glide.camera.fieldOfView, 2);
+		Assert.Equal(20, glide.camera.fieldOfView, 2);
 		Input.SetKey("z", false);
 		Input.SetKey("z", true);
 		Frames(60, 0.1f);

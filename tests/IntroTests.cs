@@ -68,6 +68,10 @@ public class IntroTests : Scene {
 		Frames(2, 0.1f);
 		Assert.Equal("talking", story.general_talking.state);
 		Frames(138, 0.1f);
+		// The yaw, about -66 degrees after the turn at 7.8 to 10 s, eases toward 182.
+		var yaw = story.transform.eulerAngles.y;
+		Assert.InRange(yaw, 185, 192);
+		Near(Quaternion.Euler(0, yaw, 0), story.transform.rotation);
 		Assert.Equal(-1, Application.loadedLevel);
 		Frames(1, 0.1f);
 		Assert.Equal("LOADING.. PLEASE WAIT......", Shown(text));
