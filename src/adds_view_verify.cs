@@ -7,9 +7,6 @@ public class adds_view_verify : MonoBehaviour {
  public int        amountofadsviewed;
  public float      timer;
  
- public adds_view_verify (){
- }
- 
  // Use this for initialization
  void Start () {
   ads_thank_text.GetComponent<UnityEngine.UI.Text>().text = "";
