@@ -24,7 +24,6 @@ public class Eject : MonoBehaviour {
  /// eject's delayed steps may overlap later calls.
  /// </summary>
  public virtual IEnumerator  OnTriggerStay ( Collider  other  ){
-  var status1= true;
   // BurnLevel keeps growing and is subtracted from the colour every step, so browning speeds up
   // the longer the toast stays.
   BurnLevel = BurnLevel+(Time.deltaTime/12000);
@@ -42,7 +41,7 @@ public class Eject : MonoBehaviour {
     burnSmoke.emit=true;
    }
    // Ejects only while status is true, which the toaster broadcasts through SetStatus.
-   if (status==status1) {
+   if (status) {
    print("EJECT");
    if( other.attachedRigidbody ) {
     other.attachedRigidbody.AddForce(0,EjectPower,0);

@@ -29,12 +29,11 @@ public class Gaffer_MilitaryToaster : MonoBehaviour {
  }
  
  public virtual void  Update (){
-  var status= true;
   // Not scaled by deltaTime, so this turns up to 10 degrees per frame.
   float RotationForce = Input.GetAxis ("Horizontal") * 10;
   transform.Rotate (0, RotationForce, 0);
 
-  if( turntable==status ) transform.Rotate( Vector3.down * Time.deltaTime * turnSpeed );
+  if( turntable ) transform.Rotate( Vector3.down * Time.deltaTime * turnSpeed );
 
   // Each axis is damped separately toward the target, with y raised by targetHeight; smooth is
   // roughly the seconds taken to catch up.

@@ -47,8 +47,7 @@ public class USArmyToaster : MonoBehaviour {
  /// after 0.1 s.
  /// </summary>
  public virtual IEnumerator  PowerUp (){
-  var status= true;
-  if (power==status) {
+  if (power) {
    GetComponent<Renderer>().material.shader=shader1;
    grill.BroadcastMessage("SetStatus",true);
    yield return new WaitForSeconds(0.1f);
@@ -69,11 +68,10 @@ public class USArmyToaster : MonoBehaviour {
  }
  
  public virtual void  Update (){
-  var status= true;
   // P1 counts seconds since the last toggle and drives every Lerp below.
   P1 = (P1 + Time.deltaTime);
   
-  if (power==status) {
+  if (power) {
    TIMER += Time.deltaTime;
    // Lerping from the current value eases in; the antenna arrives at 10 s, the handle and glow at
    // 2 s.

@@ -40,13 +40,12 @@ public class rigid_body : MonoBehaviour {
  
  // Update is called once per frame
  void Update () {
-  var status= true;
   // Once singleshot is set, the whole crash sequence never runs again.
   if (!singleshot) {
    main_approach_target_value = main_approach_target.transform.localPosition.x;
    // The descent starts when the target's local x passes main_approach_target_approach, 400 by
    // default.
-   if (flag==status&&main_approach_target.transform.localPosition.x>main_approach_target_approach)
+   if (flag&&main_approach_target.transform.localPosition.x>main_approach_target_approach)
     flag = false;
    if (!flag) {
     // Moves diagonally: at speed 1, one unit right and one down each second.
