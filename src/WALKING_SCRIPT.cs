@@ -26,15 +26,13 @@ public bool TEMPDIR;
 		if(!TEMPDIR)transform.Translate(Vector3.right * timetemp, Space.Self);
 	// Turns back once local z passes 120 or -120.
 	if(transform.localPosition.z>120){TEMPDIR = false;
-	int temp5 = 180;
 	Vector3 temp6 = childmotion.transform.localEulerAngles;
-	temp6.y = temp5;
+	temp6.y = 180;
 	childmotion.transform.localEulerAngles = temp6;
 	}
 	if(transform.localPosition.z<-120){TEMPDIR = true;
-	int temp7 = 0;
 	Vector3 temp8 = childmotion.transform.localEulerAngles;
-	temp8.y = temp7;
+	temp8.y = 0;
 	childmotion.transform.localEulerAngles = temp8;}
 	}
 }

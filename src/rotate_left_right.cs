@@ -25,9 +25,8 @@ public class rotate_left_right : MonoBehaviour {
 	
 	timecount+= Time.deltaTime*dir;
 	// Writes timecount/20 straight into the quaternion's z, so it ranges about -0.1 to 0.1.
-	float tempazRot=timecount/20;
 	Quaternion qTemp=transform.localRotation;
-	qTemp.z=tempazRot;
+	qTemp.z=timecount/20;
 	transform.localRotation=qTemp;
 	
 	}

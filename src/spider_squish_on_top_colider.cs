@@ -28,15 +28,13 @@ public class spider_squish_on_top_colider : MonoBehaviour {
 			isdoomed = isdoomed + Time.deltaTime;
 		if (isdoomed > 1)
 		{
-			float tempsize = 0;
 			// Flattens y as the timer passes 1, e.g. isdoomed 1.1 gives a y scale of 0.5, and flat
 			// (0) from 1.2 on.
-			tempsize = 1f - ((isdoomed - 1) * 5);
+			float tempsize = 1f - ((isdoomed - 1) * 5);
 			if (tempsize < 0)
 				tempsize = 0;
-			float yscale = tempsize;
 			Vector3 temvec = transform.localScale;
-			temvec.y = yscale;
+			temvec.y = tempsize;
 			transform.localScale = temvec;
 		}
 
