@@ -92,7 +92,6 @@ public class analog_fast : MonoBehaviour
 			ttx = 0;
 			tty = 0;
 		}
-		;
 		// Only offsets strictly inside ±82 pixels move the stick. Outside that box, the stick and
 		// axis texts keep their last values.
 		if (tmp1 < 83 && tmp1 > -83 && tmp2 < 83 && tmp2 > -83)
@@ -175,15 +174,12 @@ public class analog_fast : MonoBehaviour
 				analog_xaxis.GetComponent<UnityEngine.UI.Text>().text = tmp4.ToString();
 				ttx = tmp4;
 			}
-			;
 			if (tty != tmp3)
 			{
 				analog_yaxis.GetComponent<UnityEngine.UI.Text>().text = tmp3.ToString();
 				tty = tmp3;
 			}
-			;
 		}
-		;
 	}
 
 	public virtual void Setupfirebutton()
@@ -217,7 +213,6 @@ public class analog_fast : MonoBehaviour
 			analog_button.transform.localPosition = vec3_1;
 			analog_bpress.GetComponent<UnityEngine.UI.Text>().text = "0";
 		}
-		;
 	}
 
 	public virtual void SetupBonusbuttons()
@@ -245,7 +240,6 @@ public class analog_fast : MonoBehaviour
 				PlayerPrefs.SetInt("is_target_bonus", 1);
 			}
 		}
-		;
 	}
 
 	public virtual void Update()
@@ -256,7 +250,6 @@ public class analog_fast : MonoBehaviour
 			timecount = 0;
 			timetemp = Time.deltaTime;
 		}
-		;
 		if (speedtest_pressedflag || targettest_pressedflag)
 		{
 			sequence1 = sequence1 + timetemp;
@@ -271,16 +264,13 @@ public class analog_fast : MonoBehaviour
 				targettest_pressedflag = false;
 				sequence1 = 0;
 			}
-			;
 		}
-		;
 		if (fps)
 		{
 			// Shows the instantaneous frame rate, for example 0.0167 s per frame gives about 60.
 			var tmp = 1 / Time.deltaTime;
 			fps_test.GetComponent<UnityEngine.UI.Text>().text = tmp.ToString();
 		}
-		;
 		if (UseMouseInstead)
 		{
 			xpos = (int) Input.mousePosition.x;
@@ -289,7 +279,6 @@ public class analog_fast : MonoBehaviour
 			Setupfirebutton();
 			SetupBonusbuttons();
 		}
-		;
 		if (!UseMouseInstead)
 		{
 			// Bonus buttons are checked for the first touch inside the loop, and checked again
@@ -306,9 +295,7 @@ public class analog_fast : MonoBehaviour
 					ypos = (int) tmpArray[i].position.y;
 					SetupBonusbuttons();
 				}
-				;
 			}
-			;
 			// With no touch, the pointer is set to (0, 0). This recentres the stick and releases
 			// the fire button.
 			if (touchpad == 0)
@@ -340,11 +327,9 @@ public class analog_fast : MonoBehaviour
 					SetupBonusbuttons();
 				}
 			}
-			;
 			if (troubleshooting)
 				show_touch_nummbers.GetComponent<UnityEngine.UI.Text>().text = touchpad.ToString();
 		}
-		;
 		if (troubleshooting)
 		{
 			// Positions the markers at twice the pointer coordinate, minus the stick's centre
@@ -359,7 +344,6 @@ public class analog_fast : MonoBehaviour
 			vec3_1.y = tpos2;
 			troubleshootingY.transform.localPosition = vec3_1;
 		}
-		;
 	}
 
 	public virtual void Main()

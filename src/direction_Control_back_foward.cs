@@ -30,7 +30,6 @@ public class direction_Control_back_foward : MonoBehaviour
 			if (!(downbuttonwiggle.transform.localScale.x <= 1))
 				transform.Translate(Vector3.right * Time.deltaTime * speed);
 		}
-		;
 	}
 
 	public virtual void Main()

@@ -27,7 +27,6 @@ public class direction_control : MonoBehaviour
 			if (!(rightbuttonwiggle.transform.localScale.x <= 1))
 				transform.Translate(Vector3.forward * Time.deltaTime * speed);
 		}
-		;
 	}
 
 	public virtual void Main()

@@ -36,7 +36,6 @@ public class direction_jump : MonoBehaviour
 			if (keybounce > 16)
 				keybounce = 16;
 		}
-		;
 	}
 
 	public virtual void Main()

@@ -36,7 +36,6 @@ public class fire_action_change : MonoBehaviour
 			if (!keydowntest)
 				transform.localScale = new Vector3(currentScale, currentScale, currentScale);
 		}
-		;
 	}
 
 	public virtual void Main()

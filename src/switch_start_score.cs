@@ -100,7 +100,6 @@ public class switch_start_score : MonoBehaviour
 		{
 			tmpscorestg = "0" + tmpscorestg;
 		}
-		;
 		scr1.GetComponent<UnityEngine.UI.Text>().text = tmpscorestg;
 		tmpscore = PlayerPrefs.GetInt("intscore2");
 		tmpscorestg = tmpscore.ToString();
@@ -108,7 +107,6 @@ public class switch_start_score : MonoBehaviour
 		{
 			tmpscorestg = "0" + tmpscorestg;
 		}
-		;
 		scr2.GetComponent<UnityEngine.UI.Text>().text = tmpscorestg;
 		tmpscore = PlayerPrefs.GetInt("intscore3");
 		tmpscorestg = tmpscore.ToString();
@@ -116,7 +114,6 @@ public class switch_start_score : MonoBehaviour
 		{
 			tmpscorestg = "0" + tmpscorestg;
 		}
-		;
 		scr3.GetComponent<UnityEngine.UI.Text>().text = tmpscorestg;
 		tmpscore = PlayerPrefs.GetInt("intscore4");
 		tmpscorestg = tmpscore.ToString();
@@ -124,7 +121,6 @@ public class switch_start_score : MonoBehaviour
 		{
 			tmpscorestg = "0" + tmpscorestg;
 		}
-		;
 		scr4.GetComponent<UnityEngine.UI.Text>().text = tmpscorestg;
 		tmpscore = PlayerPrefs.GetInt("intscore5");
 		tmpscorestg = tmpscore.ToString();
@@ -132,7 +128,6 @@ public class switch_start_score : MonoBehaviour
 		{
 			tmpscorestg = "0" + tmpscorestg;
 		}
-		;
 		scr5.GetComponent<UnityEngine.UI.Text>().text = tmpscorestg;
 		tmpscore = PlayerPrefs.GetInt("intscore6");
 		tmpscorestg = tmpscore.ToString();
@@ -140,7 +135,6 @@ public class switch_start_score : MonoBehaviour
 		{
 			tmpscorestg = "0" + tmpscorestg;
 		}
-		;
 		scr6.GetComponent<UnityEngine.UI.Text>().text = tmpscorestg;
 		tmpscore = PlayerPrefs.GetInt("intscore7");
 		tmpscorestg = tmpscore.ToString();
@@ -148,7 +142,6 @@ public class switch_start_score : MonoBehaviour
 		{
 			tmpscorestg = "0" + tmpscorestg;
 		}
-		;
 		scr7.GetComponent<UnityEngine.UI.Text>().text = tmpscorestg;
 		tmpscore = PlayerPrefs.GetInt("intscore8");
 		tmpscorestg = tmpscore.ToString();
@@ -156,7 +149,6 @@ public class switch_start_score : MonoBehaviour
 		{
 			tmpscorestg = "0" + tmpscorestg;
 		}
-		;
 		scr8.GetComponent<UnityEngine.UI.Text>().text = tmpscorestg;
 		tmpscore = PlayerPrefs.GetInt("intscore9");
 		tmpscorestg = tmpscore.ToString();
@@ -164,7 +156,6 @@ public class switch_start_score : MonoBehaviour
 		{
 			tmpscorestg = "0" + tmpscorestg;
 		}
-		;
 		scr9.GetComponent<UnityEngine.UI.Text>().text = tmpscorestg;
 		tmpscore = PlayerPrefs.GetInt("intscore10");
 		tmpscorestg = tmpscore.ToString();
@@ -172,7 +163,6 @@ public class switch_start_score : MonoBehaviour
 		{
 			tmpscorestg = "0" + tmpscorestg;
 		}
-		;
 		scr10.GetComponent<UnityEngine.UI.Text>().text = tmpscorestg;
 	}
 
