@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.CompilerServices;
-using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -100,7 +98,7 @@ public class sort_scores : MonoBehaviour
         // after four passes. A score with eight or more digits is shown unchanged.
         while (prnformat.Length < 8)
         {
-            prnformat = RuntimeServices.op_Addition("0", prnformat);
+            prnformat = "0" + prnformat;
         }
 
         ((Text)scr1.GetComponent(typeof(Text))).text = prnformat;
@@ -108,7 +106,7 @@ public class sort_scores : MonoBehaviour
         prnformat = intscore1.ToString();
         while (prnformat.Length < 8)
         {
-            prnformat = RuntimeServices.op_Addition("0", prnformat);
+            prnformat = "0" + prnformat;
         }
 
         ((Text)scr2.GetComponent(typeof(Text))).text = prnformat;
@@ -116,7 +114,7 @@ public class sort_scores : MonoBehaviour
         prnformat = intscore1.ToString();
         while (prnformat.Length < 8)
         {
-            prnformat = RuntimeServices.op_Addition("0", prnformat);
+            prnformat = "0" + prnformat;
         }
 
         ((Text)scr3.GetComponent(typeof(Text))).text = prnformat;
@@ -124,7 +122,7 @@ public class sort_scores : MonoBehaviour
         prnformat = intscore1.ToString();
         while (prnformat.Length < 8)
         {
-            prnformat = RuntimeServices.op_Addition("0", prnformat);
+            prnformat = "0" + prnformat;
         }
 
         ((Text)scr4.GetComponent(typeof(Text))).text = prnformat;
@@ -132,7 +130,7 @@ public class sort_scores : MonoBehaviour
         prnformat = intscore1.ToString();
         while (prnformat.Length < 8)
         {
-            prnformat = RuntimeServices.op_Addition("0", prnformat);
+            prnformat = "0" + prnformat;
         }
 
         ((Text)scr5.GetComponent(typeof(Text))).text = prnformat;
@@ -140,7 +138,7 @@ public class sort_scores : MonoBehaviour
         prnformat = intscore1.ToString();
         while (prnformat.Length < 8)
         {
-            prnformat = RuntimeServices.op_Addition("0", prnformat);
+            prnformat = "0" + prnformat;
         }
 
         ((Text)scr6.GetComponent(typeof(Text))).text = prnformat;
@@ -148,7 +146,7 @@ public class sort_scores : MonoBehaviour
         prnformat = intscore1.ToString();
         while (prnformat.Length < 8)
         {
-            prnformat = RuntimeServices.op_Addition("0", prnformat);
+            prnformat = "0" + prnformat;
         }
 
         ((Text)scr7.GetComponent(typeof(Text))).text = prnformat;
@@ -156,7 +154,7 @@ public class sort_scores : MonoBehaviour
         prnformat = intscore1.ToString();
         while (prnformat.Length < 8)
         {
-            prnformat = RuntimeServices.op_Addition("0", prnformat);
+            prnformat = "0" + prnformat;
         }
 
         ((Text)scr8.GetComponent(typeof(Text))).text = prnformat;
@@ -164,7 +162,7 @@ public class sort_scores : MonoBehaviour
         prnformat = intscore1.ToString();
         while (prnformat.Length < 8)
         {
-            prnformat = RuntimeServices.op_Addition("0", prnformat);
+            prnformat = "0" + prnformat;
         }
 
         ((Text)scr9.GetComponent(typeof(Text))).text = prnformat;
@@ -172,7 +170,7 @@ public class sort_scores : MonoBehaviour
         prnformat = intscore1.ToString();
         while (prnformat.Length < 8)
         {
-            prnformat = RuntimeServices.op_Addition("0", prnformat);
+            prnformat = "0" + prnformat;
         }
 
         ((Text)scr10.GetComponent(typeof(Text))).text = prnformat;
@@ -450,7 +448,7 @@ public class sort_scores : MonoBehaviour
         prnformat = intscore1.ToString();
         while (prnformat.Length < 8)
         {
-            prnformat = RuntimeServices.op_Addition("0", prnformat);
+            prnformat = "0" + prnformat;
         }
 
         ((Text)scr1.GetComponent(typeof(Text))).text = prnformat;
@@ -458,7 +456,7 @@ public class sort_scores : MonoBehaviour
         prnformat = intscore1.ToString();
         while (prnformat.Length < 8)
         {
-            prnformat = RuntimeServices.op_Addition("0", prnformat);
+            prnformat = "0" + prnformat;
         }
 
         ((Text)scr2.GetComponent(typeof(Text))).text = prnformat;
@@ -466,7 +464,7 @@ public class sort_scores : MonoBehaviour
         prnformat = intscore1.ToString();
         while (prnformat.Length < 8)
         {
-            prnformat = RuntimeServices.op_Addition("0", prnformat);
+            prnformat = "0" + prnformat;
         }
 
         ((Text)scr3.GetComponent(typeof(Text))).text = prnformat;
@@ -474,7 +472,7 @@ public class sort_scores : MonoBehaviour
         prnformat = intscore1.ToString();
         while (prnformat.Length < 8)
         {
-            prnformat = RuntimeServices.op_Addition("0", prnformat);
+            prnformat = "0" + prnformat;
         }
 
         ((Text)scr4.GetComponent(typeof(Text))).text = prnformat;
@@ -482,7 +480,7 @@ public class sort_scores : MonoBehaviour
         prnformat = intscore1.ToString();
         while (prnformat.Length < 8)
         {
-            prnformat = RuntimeServices.op_Addition("0", prnformat);
+            prnformat = "0" + prnformat;
         }
 
         ((Text)scr5.GetComponent(typeof(Text))).text = prnformat;
@@ -490,7 +488,7 @@ public class sort_scores : MonoBehaviour
         prnformat = intscore1.ToString();
         while (prnformat.Length < 8)
         {
-            prnformat = RuntimeServices.op_Addition("0", prnformat);
+            prnformat = "0" + prnformat;
         }
 
         ((Text)scr6.GetComponent(typeof(Text))).text = prnformat;
@@ -498,7 +496,7 @@ public class sort_scores : MonoBehaviour
         prnformat = intscore1.ToString();
         while (prnformat.Length < 8)
         {
-            prnformat = RuntimeServices.op_Addition("0", prnformat);
+            prnformat = "0" + prnformat;
         }
 
         ((Text)scr7.GetComponent(typeof(Text))).text = prnformat;
@@ -506,7 +504,7 @@ public class sort_scores : MonoBehaviour
         prnformat = intscore1.ToString();
         while (prnformat.Length < 8)
         {
-            prnformat = RuntimeServices.op_Addition("0", prnformat);
+            prnformat = "0" + prnformat;
         }
 
         ((Text)scr8.GetComponent(typeof(Text))).text = prnformat;
@@ -514,7 +512,7 @@ public class sort_scores : MonoBehaviour
         prnformat = intscore1.ToString();
         while (prnformat.Length < 8)
         {
-            prnformat = RuntimeServices.op_Addition("0", prnformat);
+            prnformat = "0" + prnformat;
         }
 
         ((Text)scr9.GetComponent(typeof(Text))).text = prnformat;
@@ -522,7 +520,7 @@ public class sort_scores : MonoBehaviour
         prnformat = intscore1.ToString();
         while (prnformat.Length < 8)
         {
-            prnformat = RuntimeServices.op_Addition("0", prnformat);
+            prnformat = "0" + prnformat;
         }
 
         ((Text)scr10.GetComponent(typeof(Text))).text = prnformat;
