@@ -256,9 +256,9 @@ public class analog_fast : MonoBehaviour
 			// The message stays up for roughly the first 2 seconds after a bonus press and is
 			// blanked between 2 and 3 seconds. After 4 seconds both flags and the timer reset, so
 			// the next press starts a new sequence.
-			if (!(sequence1 <= 2) && !(sequence1 >= 3))
+			if (sequence1 > 2 && sequence1 < 3)
 				mssg_tsg.GetComponent<UnityEngine.UI.Text>().text = "";
-			if (!(sequence1 <= 4))
+			if (sequence1 > 4)
 			{
 				speedtest_pressedflag = false;
 				targettest_pressedflag = false;

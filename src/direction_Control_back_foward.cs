@@ -15,19 +15,19 @@ public class direction_Control_back_foward : MonoBehaviour
 	public virtual void Update()
 	{
 		// The timer stops growing once it reaches 3. Input is taken only once it is above 3.
-		if (!(timetest >= 3))
+		if (timetest < 3)
 			timetest = timetest + Time.deltaTime;
-		if (!(timetest <= 3))
+		if (timetest > 3)
 		{
 			// Up maps to Vector3.left and Down to Vector3.right in this object's local space. A
 			// key and its button add together, so pressing both moves twice as far.
 			if (Input.GetKey(KeyCode.UpArrow))
 				transform.Translate(Vector3.left * Time.deltaTime * speed);
-			if (!(upbuttonwiggle.transform.localScale.x <= 1))
+			if (upbuttonwiggle.transform.localScale.x > 1)
 				transform.Translate(Vector3.left * Time.deltaTime * speed);
 			if (Input.GetKey(KeyCode.DownArrow))
 				transform.Translate(Vector3.right * Time.deltaTime * speed);
-			if (!(downbuttonwiggle.transform.localScale.x <= 1))
+			if (downbuttonwiggle.transform.localScale.x > 1)
 				transform.Translate(Vector3.right * Time.deltaTime * speed);
 		}
 	}

@@ -14,17 +14,17 @@ public class direction_control : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (!(timetest >= 3))
+		if (timetest < 3)
 			timetest = timetest + Time.deltaTime;
-		if (!(timetest <= 3))
+		if (timetest > 3)
 		{
 			if (Input.GetKey(KeyCode.LeftArrow))
 				transform.Translate(Vector3.back * Time.deltaTime * speed);
-			if (!(leftbuttonwiggle.transform.localScale.x <= 1))
+			if (leftbuttonwiggle.transform.localScale.x > 1)
 				transform.Translate(Vector3.back * Time.deltaTime * speed);
 			if (Input.GetKey(KeyCode.RightArrow))
 				transform.Translate(Vector3.forward * Time.deltaTime * speed);
-			if (!(rightbuttonwiggle.transform.localScale.x <= 1))
+			if (rightbuttonwiggle.transform.localScale.x > 1)
 				transform.Translate(Vector3.forward * Time.deltaTime * speed);
 		}
 	}

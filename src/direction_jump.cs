@@ -15,9 +15,9 @@ public class direction_jump : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (!(timetest >= 3))
+		if (timetest < 3)
 			timetest = timetest + Time.deltaTime;
-		if (!(timetest <= 3))
+		if (timetest > 3)
 		{
 			// keybounce is 1 right after a jump. A held Space therefore moves only every second
 			// frame, while the fire button moves every frame.
@@ -26,7 +26,7 @@ public class direction_jump : MonoBehaviour
 				transform.Translate(Vector3.up * Time.deltaTime * jumpspeed * 3);
 				keybounce = 0;
 			}
-			if (!(firebuttonwiggle.transform.localScale.x <= 1))
+			if (firebuttonwiggle.transform.localScale.x > 1)
 			{
 				transform.Translate(Vector3.up * Time.deltaTime * jumpspeed * 3);
 				keybounce = 0;

@@ -16,9 +16,9 @@ public class fire_action_change : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (!(timetest >= 3))
+		if (timetest < 3)
 			timetest = timetest + Time.deltaTime;
-		if (!(timetest <= 3))
+		if (timetest > 3)
 		{
 			// Cleared each frame, so the rest scale comes back as soon as both inputs are
 			// released.
@@ -28,7 +28,7 @@ public class fire_action_change : MonoBehaviour
 				transform.localScale = new Vector3(actionScale, actionScale, actionScale);
 				keydowntest = true;
 			}
-			if (!(firebuttonwiggle.transform.localScale.x <= 1))
+			if (firebuttonwiggle.transform.localScale.x > 1)
 			{
 				transform.localScale = new Vector3(actionScale, actionScale, actionScale);
 				keydowntest = true;

@@ -892,7 +892,7 @@ public virtual void Update () {
       // Scale grows only while counthrow is under 2 seconds, and only on ticks where the frame
       // advanced. The growth is linear: 0.25 + t * 3.75. At t = 1.0 that gives 4.0, and just under
       // t = 2.0 it gives about 7.75. After 2 seconds the last value set is kept until the reset.
-      if (!(counthrow >= 2.000000)) {
+      if (counthrow < 2) {
         
         Vector3 tempscale_x = transform.localScale;
         tempscale_x.x = (0.25f + counthrow * 1.8750000f * 2);

@@ -39,7 +39,7 @@ public class spider_squish_on_top_colider : MonoBehaviour {
 
 		// Half a second after contact, removes destroy1 and itself and reveals object_enable.
 		// Destroy is deferred, so the last line still runs.
-		if (!(isdoomed > 1.5f))
+		if (isdoomed <= 1.5f)
 			return;
 		Destroy(destroy1);
 		Destroy(gameObject);
