@@ -53,15 +53,14 @@ public class analog_fast : MonoBehaviour
 		// The stick, fire and bonus hit areas below use fixed pixel coordinates, and they match
 		// this 480x320 screen.
 		Screen.SetResolution(480, 320, true);
-		var vec3_1 = new Vector3(0, 0);
-		vec3_1 = troubleshootingX.transform.localPosition;
+		var newPos = troubleshootingX.transform.localPosition;
 		// Parks the troubleshooting markers at -600, away from the visible area, until Update
 		// moves them.
-		vec3_1.x = -600;
-		troubleshootingX.transform.localPosition = vec3_1;
-		vec3_1 = troubleshootingY.transform.localPosition;
-		vec3_1.y = -600;
-		troubleshootingY.transform.localPosition = vec3_1;
+		newPos.x = -600;
+		troubleshootingX.transform.localPosition = newPos;
+		newPos = troubleshootingY.transform.localPosition;
+		newPos.y = -600;
+		troubleshootingY.transform.localPosition = newPos;
 		// The stick's rest position. Its offsets are added to this, and the reset path returns to
 		// it.
 		offsety = (int) analog_stick.transform.localPosition.y;
@@ -71,22 +70,21 @@ public class analog_fast : MonoBehaviour
 
 	public virtual void Setupjoypad()
 	{
-		int tmp1 = 0;
-		int tmp2 = 0;
-		tmp2 = xpos - 74;
-		tmp1 = ypos - 92;
+		int yFromCentre = 0;
+		int xFromCentre = 0;
+		xFromCentre = xpos - 74;
+		yFromCentre = ypos - 92;
 		// xpos and ypos are both 0 only when Update saw no touch. This recentres the stick and
 		// zeroes both axes and their ttx and tty caches. The box test below then fails, because
-		// tmp1 = -92.
+		// yFromCentre = -92.
 		if (xpos == 0 && ypos == 0)
 		{
-			var vec3_1 = new Vector3(0, 0);
-			vec3_1 = analog_stick.transform.localPosition;
-			vec3_1.y = offsety;
-			analog_stick.transform.localPosition = vec3_1;
-			vec3_1 = analog_stick.transform.localPosition;
-			vec3_1.x = offsetx;
-			analog_stick.transform.localPosition = vec3_1;
+			var newPos = analog_stick.transform.localPosition;
+			newPos.y = offsety;
+			analog_stick.transform.localPosition = newPos;
+			newPos = analog_stick.transform.localPosition;
+			newPos.x = offsetx;
+			analog_stick.transform.localPosition = newPos;
 			analog_xaxis.GetComponent<UnityEngine.UI.Text>().text = "0";
 			analog_yaxis.GetComponent<UnityEngine.UI.Text>().text = "0";
 			ttx = 0;
@@ -94,123 +92,119 @@ public class analog_fast : MonoBehaviour
 		}
 		// Only offsets strictly inside ±82 pixels move the stick. Outside that box, the stick and
 		// axis texts keep their last values.
-		if (tmp1 < 83 && tmp1 > -83 && tmp2 < 83 && tmp2 > -83)
+		if (yFromCentre < 83 && yFromCentre > -83 && xFromCentre < 83 && xFromCentre > -83)
 		{
-			var vec3_1 = new Vector3(0, 0);
-			vec3_1 = analog_stick.transform.localPosition;
-			vec3_1.y = offsety + tmp1;
-			analog_stick.transform.localPosition = vec3_1;
-			vec3_1 = analog_stick.transform.localPosition;
-			vec3_1.x = offsetx + tmp2;
-			analog_stick.transform.localPosition = vec3_1;
-			int tmp3 = 0;
+			var newPos = analog_stick.transform.localPosition;
+			newPos.y = offsety + yFromCentre;
+			analog_stick.transform.localPosition = newPos;
+			newPos = analog_stick.transform.localPosition;
+			newPos.x = offsetx + xFromCentre;
+			analog_stick.transform.localPosition = newPos;
+			int yStep = 0;
 			// Each ladder's later checks override earlier ones, so the thresholds must stay in
 			// ascending order. Offsets from -14 to 20 are a dead zone that yields 0. For example,
 			// 27 gives 2, and anything above 50 gives 6. The -123 check always passes inside the
 			// box, so it just sets the start value, -6.
-			int tmp4 = 0;
-			if (tmp1 > -123)
-				tmp3 = -6;
-			if (tmp1 > -40)
-				tmp3 = -5;
-			if (tmp1 > -35)
-				tmp3 = -4;
-			if (tmp1 > -30)
-				tmp3 = -3;
-			if (tmp1 > -25)
-				tmp3 = -2;
-			if (tmp1 > -20)
-				tmp3 = -1;
-			if (tmp1 > -15)
-				tmp3 = 0;
-			if (tmp1 > 15)
-				tmp3 = 0;
-			if (tmp1 > 20)
-				tmp3 = 1;
-			if (tmp1 > 25)
-				tmp3 = 2;
-			if (tmp1 > 30)
-				tmp3 = 3;
-			if (tmp1 > 35)
-				tmp3 = 4;
-			if (tmp1 > 40)
-				tmp3 = 5;
-			if (tmp1 > 50)
-				tmp3 = 6;
-			if (tmp2 > -123)
-				tmp4 = -6;
-			if (tmp2 > -50)
-				tmp4 = -6;
-			if (tmp2 > -40)
-				tmp4 = -5;
-			if (tmp2 > -35)
-				tmp4 = -4;
-			if (tmp2 > -30)
-				tmp4 = -3;
-			if (tmp2 > -25)
-				tmp4 = -2;
-			if (tmp2 > -20)
-				tmp4 = -1;
-			if (tmp2 > -15)
-				tmp4 = 0;
-			if (tmp2 > 15)
-				tmp4 = 0;
-			if (tmp2 > 20)
-				tmp4 = 1;
-			if (tmp2 > 25)
-				tmp4 = 2;
-			if (tmp2 > 30)
-				tmp4 = 3;
-			if (tmp2 > 35)
-				tmp4 = 4;
-			if (tmp2 > 40)
-				tmp4 = 5;
-			if (tmp2 > 50)
-				tmp4 = 6;
+			int xStep = 0;
+			if (yFromCentre > -123)
+				yStep = -6;
+			if (yFromCentre > -40)
+				yStep = -5;
+			if (yFromCentre > -35)
+				yStep = -4;
+			if (yFromCentre > -30)
+				yStep = -3;
+			if (yFromCentre > -25)
+				yStep = -2;
+			if (yFromCentre > -20)
+				yStep = -1;
+			if (yFromCentre > -15)
+				yStep = 0;
+			if (yFromCentre > 15)
+				yStep = 0;
+			if (yFromCentre > 20)
+				yStep = 1;
+			if (yFromCentre > 25)
+				yStep = 2;
+			if (yFromCentre > 30)
+				yStep = 3;
+			if (yFromCentre > 35)
+				yStep = 4;
+			if (yFromCentre > 40)
+				yStep = 5;
+			if (yFromCentre > 50)
+				yStep = 6;
+			if (xFromCentre > -123)
+				xStep = -6;
+			if (xFromCentre > -50)
+				xStep = -6;
+			if (xFromCentre > -40)
+				xStep = -5;
+			if (xFromCentre > -35)
+				xStep = -4;
+			if (xFromCentre > -30)
+				xStep = -3;
+			if (xFromCentre > -25)
+				xStep = -2;
+			if (xFromCentre > -20)
+				xStep = -1;
+			if (xFromCentre > -15)
+				xStep = 0;
+			if (xFromCentre > 15)
+				xStep = 0;
+			if (xFromCentre > 20)
+				xStep = 1;
+			if (xFromCentre > 25)
+				xStep = 2;
+			if (xFromCentre > 30)
+				xStep = 3;
+			if (xFromCentre > 35)
+				xStep = 4;
+			if (xFromCentre > 40)
+				xStep = 5;
+			if (xFromCentre > 50)
+				xStep = 6;
 			// ttx and tty cache the last value written, so the Text is only rewritten when the
 			// step changes.
-			if (ttx != tmp4)
+			if (ttx != xStep)
 			{
-				analog_xaxis.GetComponent<UnityEngine.UI.Text>().text = tmp4.ToString();
-				ttx = tmp4;
+				analog_xaxis.GetComponent<UnityEngine.UI.Text>().text = xStep.ToString();
+				ttx = xStep;
 			}
-			if (tty != tmp3)
+			if (tty != yStep)
 			{
-				analog_yaxis.GetComponent<UnityEngine.UI.Text>().text = tmp3.ToString();
-				tty = tmp3;
+				analog_yaxis.GetComponent<UnityEngine.UI.Text>().text = yStep.ToString();
+				tty = yStep;
 			}
 		}
 	}
 
 	public virtual void Setupfirebutton()
 	{
-		int tmp1 = 0;
-		int tmp2 = 0;
-		tmp2 = xpos - 462;
-		tmp1 = ypos - 70;
-		if (tmp1 < 100 && tmp1 > -100)
-			if (tmp2 < 100 && tmp2 > -100)
+		int yFromCentre = 0;
+		int xFromCentre = 0;
+		xFromCentre = xpos - 462;
+		yFromCentre = ypos - 70;
+		if (yFromCentre < 100 && yFromCentre > -100)
+			if (xFromCentre < 100 && xFromCentre > -100)
 			{
-				var vec3_1 = new Vector3(0, 0);
-				vec3_1 = analog_button.transform.localPosition;
-				vec3_1.z = offsetz + 0.1f;
-				analog_button.transform.localPosition = vec3_1;
+				var newPos = analog_button.transform.localPosition;
+				newPos.z = offsetz + 0.1f;
+				analog_button.transform.localPosition = newPos;
 				analog_bpress.GetComponent<UnityEngine.UI.Text>().text = "1";
 			}
 			else
 			{
-				var vec3_1 = new Vector3(0, 0);
-				vec3_1 = analog_button.transform.localPosition;
-				vec3_1.z = offsetz;
-				analog_button.transform.localPosition = vec3_1;
+				var newPos = analog_button.transform.localPosition;
+				newPos.z = offsetz;
+				analog_button.transform.localPosition = newPos;
 				analog_bpress.GetComponent<UnityEngine.UI.Text>().text = "0";
 			}
 		else
 		{
-			var vec3_1 = new Vector3(0, 0);
-			vec3_1 = analog_button.transform.localPosition;
-			vec3_1.z = offsetz;
-			analog_button.transform.localPosition = vec3_1;
+			var newPos = analog_button.transform.localPosition;
+			newPos.z = offsetz;
+			analog_button.transform.localPosition = newPos;
 			analog_bpress.GetComponent<UnityEngine.UI.Text>().text = "0";
 		}
 	}
@@ -268,8 +262,8 @@ public class analog_fast : MonoBehaviour
 		if (fps)
 		{
 			// Shows the instantaneous frame rate, for example 0.0167 s per frame gives about 60.
-			var tmp = 1 / Time.deltaTime;
-			fps_test.GetComponent<UnityEngine.UI.Text>().text = tmp.ToString();
+			var frameRate = 1 / Time.deltaTime;
+			fps_test.GetComponent<UnityEngine.UI.Text>().text = frameRate.ToString();
 		}
 		if (UseMouseInstead)
 		{
@@ -283,7 +277,7 @@ public class analog_fast : MonoBehaviour
 		{
 			// Bonus buttons are checked for the first touch inside the loop, and checked again
 			// below.
-			var tmpArray = Input.touches;
+			var activeTouches = Input.touches;
 			touchpad = 0;
 			int i = 0;
 			for (i = 0; i < Input.touchCount; i++)
@@ -291,8 +285,8 @@ public class analog_fast : MonoBehaviour
 				touchpad += 1;
 				if (i == 0)
 				{
-					xpos = (int) tmpArray[i].position.x;
-					ypos = (int) tmpArray[i].position.y;
+					xpos = (int) activeTouches[i].position.x;
+					ypos = (int) activeTouches[i].position.y;
 					SetupBonusbuttons();
 				}
 			}
@@ -312,15 +306,15 @@ public class analog_fast : MonoBehaviour
 				// first, so one touch can work the stick while the other works fire; the second
 				// pass leaves a fire press by the first touch held. Where both land on the stick,
 				// the second touch's result is the one left showing.
-				xpos = (int) tmpArray[0].position.x;
-				ypos = (int) tmpArray[0].position.y;
+				xpos = (int) activeTouches[0].position.x;
+				ypos = (int) activeTouches[0].position.y;
 				Setupjoypad();
 				Setupfirebutton();
 				SetupBonusbuttons();
 				if (touchpad > 1)
 				{
-					xpos = (int) tmpArray[1].position.x;
-					ypos = (int) tmpArray[1].position.y;
+					xpos = (int) activeTouches[1].position.x;
+					ypos = (int) activeTouches[1].position.y;
 					Setupjoypad();
 					if (analog_bpress.GetComponent<UnityEngine.UI.Text>().text != "1")
 						Setupfirebutton();
@@ -335,14 +329,13 @@ public class analog_fast : MonoBehaviour
 			// Positions the markers at twice the pointer coordinate, minus the stick's centre
 			// values. For example, xpos 100 gives x = 126.
 			tpos = xpos * 2 - 74;
-			var vec3_1 = new Vector3(0, 0);
-			vec3_1 = troubleshootingX.transform.localPosition;
-			vec3_1.x = tpos;
-			troubleshootingX.transform.localPosition = vec3_1;
+			var newPos = troubleshootingX.transform.localPosition;
+			newPos.x = tpos;
+			troubleshootingX.transform.localPosition = newPos;
 			tpos2 = ypos * 2 - 92;
-			vec3_1 = troubleshootingY.transform.localPosition;
-			vec3_1.y = tpos2;
-			troubleshootingY.transform.localPosition = vec3_1;
+			newPos = troubleshootingY.transform.localPosition;
+			newPos.y = tpos2;
+			troubleshootingY.transform.localPosition = newPos;
 		}
 	}
 
