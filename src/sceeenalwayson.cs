@@ -4,8 +4,8 @@ using UnityEngine;
 public class sceeenalwayson : MonoBehaviour {
 	public void Start()
 	{
-		// -1 is SleepTimeout.NeverSleep, so the screen stays on while playing.
-		Screen.sleepTimeout = -1;
+		// The screen stays on while playing.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 	}
 
 	public void Update()
