@@ -53,38 +53,32 @@ public class rigid_body : MonoBehaviour {
     tempy -= Time.deltaTime*speed;
     // Keeps moving until local y reaches stopmotionAtY, 100 by default.
     if (stopmotionAtY<transform.localPosition.y&&!flag) {
-     float newX = tempx;
      Vector3 tempVar=transform.localPosition;
-     tempVar.x=newX;
+     tempVar.x=tempx;
      transform.localPosition=tempVar;
-     float newY = tempy;
      Vector3 tempVar1=transform.localPosition;
-     tempVar1.y=newY;
+     tempVar1.y=tempy;
      transform.localPosition=tempVar1;
     }
     else {
      // The drop then runs once: parachutes go to fixed heights, the fireball moves to y 0, and
      // singleshot locks it.
      flag = true;
-     float newY1 = 297.8049f;
      Vector3 tempVar2=para1.transform.localPosition;
-     tempVar2.y=newY1;
+     tempVar2.y=297.8049f;
      para1.transform.localPosition=tempVar2;
-     float newY2 = 282.02f;
      Vector3 tempVar3=para2.transform.localPosition;
-     tempVar3.y=newY2;
+     tempVar3.y=282.02f;
      para2.transform.localPosition=tempVar3;
-     float newY3 = 271.3f;
      Vector3 tempVar4=para3.transform.localPosition;
-     tempVar4.y=newY3;
+     tempVar4.y=271.3f;
      para3.transform.localPosition=tempVar4;
      // Clearing isKinematic lets gravity take the parachutes.
      para1.GetComponent<Rigidbody>().isKinematic = false;
      para2.GetComponent<Rigidbody>().isKinematic = false;
      para3.GetComponent<Rigidbody>().isKinematic = false;
-     int newY4 = 0;
      Vector3 tempVar5=bigfireball.transform.localPosition;
-     tempVar5.y=newY4;
+     tempVar5.y=0;
      bigfireball.transform.localPosition=tempVar5;
      singleshot = true;
     }
