@@ -172,8 +172,8 @@ public class joypad_buttons_pressed : MonoBehaviour {
 		if ((fps==true)){
 			// This is the rate from a single frame, so it jumps from frame to frame. For example,
 			// a deltaTime of 0.02 gives 50.
-			float xpcx=( 1 / Time.deltaTime);
-			((Text)fps_test.GetComponent(typeof(Text))).text=xpcx.ToString();
+			float frameRate=( 1 / Time.deltaTime);
+			((Text)fps_test.GetComponent(typeof(Text))).text=frameRate.ToString();
 		}
 		if ((UseMouseInstead==true)){
 			// No mouse button is checked, so the button under the cursor enlarges on hover alone.
