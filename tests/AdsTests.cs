@@ -3,7 +3,7 @@ using Xunit;
 
 public class AdsTests : Scene {
 	[Fact]
-	public void J11_ThanksForAdsShowsWhileViewedThenClearsAfter1_9s() {
+	public void ThanksForAdsShowsWhileViewedThenClearsAfter1_9s() {
 		PlayerPrefs.SetInt("addsviewed", 2);
 		var verify = Add<adds_view_verify>();
 		verify.ads_thank_text = Label();
@@ -15,7 +15,7 @@ public class AdsTests : Scene {
 	}
 
 	[Fact]
-	public void J11_NoAdsViewedShowsNothing() {
+	public void NoAdsViewedShowsNothing() {
 		var verify = Add<adds_view_verify>();
 		verify.ads_thank_text = Label();
 		Frames(1, 0.1f);
@@ -24,7 +24,7 @@ public class AdsTests : Scene {
 	}
 
 	[Fact]
-	public void J12_J13_ClearTheAdCounters() {
+	public void ClearTheAdCounters() {
 		PlayerPrefs.SetInt("addsviewed", 3);
 		PlayerPrefs.SetInt("adshowcomplete", 2);
 		Add<adds_viewed_clear>();
@@ -42,7 +42,7 @@ public class AdsTests : Scene {
 	}
 
 	[Fact]
-	public void J14_FinishedAdGivesCoinsOnceThenLoadsTheCachedLevel() {
+	public void FinishedAdGivesCoinsOnceThenLoadsTheCachedLevel() {
 		PlayerPrefs.SetInt("coins", 10);
 		PlayerPrefs.SetInt("adshowcomplete", 2);
 		PlayerPrefs.SetString("Lcache", "l3_optimise");
@@ -60,7 +60,7 @@ public class AdsTests : Scene {
 	}
 
 	[Fact]
-	public void J14_LaunchInsteadWinsAndAfter45sTheLevelLoadsWhateverTheState() {
+	public void LaunchInsteadWinsAndAfter45sTheLevelLoadsWhateverTheState() {
 		PlayerPrefs.SetString("Lcache", "l3_optimise");
 		var loader = Loader();
 		loader.launchinstead = "story";
@@ -71,7 +71,7 @@ public class AdsTests : Scene {
 	}
 
 	[Fact]
-	public void J15_TsgFlagAddsTheCoinsOnce() {
+	public void TsgFlagAddsTheCoinsOnce() {
 		PlayerPrefs.SetInt("coins", 5);
 		var coins = Add<tsg_coins>();
 		coins.qtycoins = 20;

@@ -15,7 +15,7 @@ public class ControlTests : Scene {
 	}
 
 	[Fact]
-	public void J22_ShowsTheStoredGunPlaysItsClipOnceAndSizesTheFlashes() {
+	public void ShowsTheStoredGunPlaysItsClipOnceAndSizesTheFlashes() {
 		var gun = Guns();
 		gun.ScorpionVZflashsize = 2.5f;
 		Frames(1);
@@ -37,7 +37,7 @@ public class ControlTests : Scene {
 	}
 
 	[Fact]
-	public void J22_AFlagTurnsItsGunOnAndStoresItsGunmode() {
+	public void AFlagTurnsItsGunOnAndStoresItsGunmode() {
 		var gun = Guns();
 		gun.Cal50 = true;
 		Frames(2);
@@ -47,7 +47,7 @@ public class ControlTests : Scene {
 	}
 
 	[Fact]
-	public void J23_SetsAmmoDefaultsAndShowsTheSelectedCountLessOneEveryTenthFrame() {
+	public void SetsAmmoDefaultsAndShowsTheSelectedCountLessOneEveryTenthFrame() {
 		PlayerPrefs.SetInt("ump45", 30);
 		var bullets = Fill(Add<bullets_showqty>());
 		Frames(9);
@@ -65,7 +65,7 @@ public class ControlTests : Scene {
 	static float[] Scales(params GameObject[] buttons) { return buttons.Select(b => b.transform.localScale.x).ToArray(); }
 
 	[Fact]
-	public void J24_EnlargesTheButtonUnderTheMouseWithTheDiamondHitTest() {
+	public void EnlargesTheButtonUnderTheMouseWithTheDiamondHitTest() {
 		var pad = Fill(Add<joypad_buttons_pressed>());
 		Input.mousePosition = new Vector3(140, 100);
 		Frames(1);
@@ -86,7 +86,7 @@ public class ControlTests : Scene {
 	}
 
 	[Fact]
-	public void J24_FirstTouchDrivesTheButtonsAndNoTouchReleasesThem() {
+	public void FirstTouchDrivesTheButtonsAndNoTouchReleasesThem() {
 		var pad = Fill(Add<joypad_buttons_pressed>());
 		pad.UseMouseInstead = false;
 		Input.touches = new[] { new Touch { position = new Vector2(395, 95) }, new Touch { position = new Vector2(32, 95) } };
@@ -113,7 +113,7 @@ public class ControlTests : Scene {
 	}
 
 	[Fact]
-	public void J25_StickFollowsThePointInItsBoxWithStepsAndDeadZone() {
+	public void StickFollowsThePointInItsBoxWithStepsAndDeadZone() {
 		var stick = Stick();
 		Point(74 + 27, 92 + 51);
 		Assert.Equal(new Vector3(37, 71, 0).ToString(), stick.analog_stick.transform.localPosition.ToString());
@@ -131,7 +131,7 @@ public class ControlTests : Scene {
 	}
 
 	[Fact]
-	public void J25_FireButtonAndNoTouchRecentresTheStick() {
+	public void FireButtonAndNoTouchRecentresTheStick() {
 		var stick = Stick();
 		stick.UseMouseInstead = false;
 		Input.touches = new[] { new Touch { position = new Vector2(80, 100) }, new Touch { position = new Vector2(462 + 99, 70) } };
@@ -152,7 +152,7 @@ public class ControlTests : Scene {
 	}
 
 	[Fact]
-	public void J25_BonusButtonsSetTheirPrefsAndTheMessageClearsAfter2s() {
+	public void BonusButtonsSetTheirPrefsAndTheMessageClearsAfter2s() {
 		var stick = Stick();
 		stick.speedup.GetComponent<Text>().text = "1";
 		stick.targeted.GetComponent<Text>().text = "0";
@@ -177,7 +177,7 @@ public class ControlTests : Scene {
 	}
 
 	[Fact]
-	public void J26_AfterThreeSecondsJoypadButtonsAndKeysPlayTheWalkClips() {
+	public void AfterThreeSecondsJoypadButtonsAndKeysPlayTheWalkClips() {
 		var pad = Fill(Add<joypad_buttons_pressed>());
 		var walk = Add<place_on_animation_control>("player");
 		walk.Anim = Add<Animator>();
@@ -203,7 +203,7 @@ public class ControlTests : Scene {
 	}
 
 	[Fact]
-	public void J27_J28_AfterThreeSecondsKeysAndButtonsMoveAlongZAndX() {
+	public void AfterThreeSecondsKeysAndButtonsMoveAlongZAndX() {
 		var side = Fill(Add<direction_control>("side"));
 		var ahead = Fill(Add<direction_Control_back_foward>("ahead"));
 		side.speed = ahead.speed = 2;
@@ -226,7 +226,7 @@ public class ControlTests : Scene {
 	}
 
 	[Fact]
-	public void J29_SpaceJumpsEverySecondFrameAndTheFireButtonEveryFrame() {
+	public void SpaceJumpsEverySecondFrameAndTheFireButtonEveryFrame() {
 		var jump = Fill(Add<direction_jump>());
 		Input.SetKey(KeyCode.Space, true);
 		Frames(30, 0.1f);
@@ -240,7 +240,7 @@ public class ControlTests : Scene {
 	}
 
 	[Fact]
-	public void J30_J31_FiringEnlargesTheObjectAndStartsTheSoundOnce() {
+	public void FiringEnlargesTheObjectAndStartsTheSoundOnce() {
 		var pad = Fill(Add<joypad_buttons_pressed>());
 		var fire = Add<fire_action_change>("flash");
 		fire.actionScale = 2;
@@ -267,7 +267,7 @@ public class ControlTests : Scene {
 	}
 
 	[Fact]
-	public void J32_ArrowKeysTurnTheTiresAboutWorldZ() {
+	public void ArrowKeysTurnTheTiresAboutWorldZ() {
 		var tires = Add<rotatetires>();
 		tires.transform.rotation = Quaternion.Euler(0, 90, 0);
 		Input.SetKey(KeyCode.RightArrow, true);
@@ -281,7 +281,7 @@ public class ControlTests : Scene {
 	}
 
 	[Fact]
-	public void J33_RigTurnsWithTheAxisFollowsTheTargetAndDolliesTheCamera() {
+	public void RigTurnsWithTheAxisFollowsTheTargetAndDolliesTheCamera() {
 		var rig = Add<Gaffer_MilitaryToaster>("rig");
 		rig.Cam = Add<Camera>("camera");
 		rig.target = new GameObject("target").transform;
@@ -300,7 +300,7 @@ public class ControlTests : Scene {
 	}
 
 	[Fact]
-	public void J34_GlidesToTheEndPointAndZTogglesTheZoom() {
+	public void GlidesToTheEndPointAndZTogglesTheZoom() {
 		var glide = Add<Camera>("camera").gameObject.AddComponent<cameramotion>();
 		glide.transform.position = new Vector3(0, 10, 0);
 		glide.endPoint = new Vector3(20, 10, 0);

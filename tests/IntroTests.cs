@@ -4,7 +4,7 @@ using Xunit;
 
 public class IntroTests : Scene {
 	[Fact]
-	public void J1_TypesThePresentsLineWithBlinkingCursorThenLoadsLevel2() {
+	public void TypesThePresentsLineWithBlinkingCursorThenLoadsLevel2() {
 		// The scene may load the logo before its Text object.
 		Add<WAIT_5_THEN_LOAD_GAME_MENU>("logo");
 		var text = Label("Text");
@@ -21,7 +21,7 @@ public class IntroTests : Scene {
 	}
 
 	[Fact]
-	public void J2_SlowLogoShowsNoCursorBefore2580ThenTypesInDeep() {
+	public void SlowLogoShowsNoCursorBefore2580ThenTypesInDeep() {
 		// The scene may load the logo before its Text object.
 		Add<TORTEZO_START_UP>("logo");
 		var text = Label("Text");
@@ -34,7 +34,7 @@ public class IntroTests : Scene {
 	}
 
 	[Fact]
-	public void J3_ShowsTheLoadingTextOnStart() {
+	public void ShowsTheLoadingTextOnStart() {
 		var text = Label();
 		Add<start_game_loading>().loading_t_38_bold_yel = text;
 		Frames(1);
@@ -42,7 +42,7 @@ public class IntroTests : Scene {
 	}
 
 	[Fact]
-	public void J4_EachLevelButtonShowsLoadingAndLoadsItsLevel() {
+	public void EachLevelButtonShowsLoadingAndLoadsItsLevel() {
 		var text = Label();
 		var buttons = Add<button_level>();
 		buttons.loading_t_38_bold_yel = text;
@@ -55,7 +55,7 @@ public class IntroTests : Scene {
 	}
 
 	[Fact]
-	public void J5_StoryCameraTalksFrom16sAndLoadsLevel4After30s() {
+	public void StoryCameraTalksFrom16sAndLoadsLevel4After30s() {
 		var text = Label();
 		var story = Add<story_rocket_War_camera_motion>("camera");
 		story.loading_t_38_bold_yel = text;
@@ -79,7 +79,7 @@ public class IntroTests : Scene {
 	}
 
 	[Fact]
-	public void J6_KeepsTheScreenAwake() {
+	public void KeepsTheScreenAwake() {
 		Screen.sleepTimeout = 0;
 		Add<sceeenalwayson>();
 		Frames(1);
@@ -87,7 +87,7 @@ public class IntroTests : Scene {
 	}
 
 	[Fact]
-	public void J7_PlaysItsAudioSourceOnStart() {
+	public void PlaysItsAudioSourceOnStart() {
 		var sound = Add<AudioSource>();
 		sound.gameObject.AddComponent<soundplay>();
 		Frames(1);
@@ -95,7 +95,7 @@ public class IntroTests : Scene {
 	}
 
 	[Fact]
-	public void J8_VolumeSliderTakesTheSavedVolume() {
+	public void VolumeSliderTakesTheSavedVolume() {
 		PlayerPrefs.SetFloat("game_volume", 70);
 		var settings = Add<settings_start>();
 		settings.mySlider = Add<Slider>();
@@ -104,7 +104,7 @@ public class IntroTests : Scene {
 	}
 
 	[Fact]
-	public void J9_SkillSliderTakesTheSavedSkillLevel() {
+	public void SkillSliderTakesTheSavedSkillLevel() {
 		PlayerPrefs.SetFloat("skill_level", 3);
 		var settings = Add<settings_skill_level>();
 		settings.skill_settings = Add<Slider>();
@@ -113,7 +113,7 @@ public class IntroTests : Scene {
 	}
 
 	[Fact]
-	public void J10_ShowsTheSliderAsPercentAndSetsTheVolume() {
+	public void ShowsTheSliderAsPercentAndSetsTheVolume() {
 		var settings = Add<settings_setup_Script>();
 		settings.mySlider = Add<Slider>();
 		settings.textsettingsvolume = Label();

@@ -6,7 +6,7 @@ public class MotionTests : Scene {
 	static AudioClip[] Played() { return Object.FindObjectsOfType<AudioSource>().Select(s => s.clip).ToArray(); }
 
 	[Fact]
-	public void J52_TargetBonusAimsWithTheMouseForSevenSecondsThenLaunchesAndResets() {
+	public void TargetBonusAimsWithTheMouseForSevenSecondsThenLaunchesAndResets() {
 		var aim = Fill(Add<aquired_detect_and_firing>("sight"));
 		aim.Anim_target = Add<Animator>();
 		aim.bonusSound = new AudioClip();
@@ -36,7 +36,7 @@ public class MotionTests : Scene {
 	}
 
 	[Fact]
-	public void J53_EveryFifthKillPlaysTheNextVoiceClipWhileNoBomb() {
+	public void EveryFifthKillPlaysTheNextVoiceClipWhileNoBomb() {
 		var voice = Add<voicescript>();
 		var clips = new[] { voice.voicesound1 = new AudioClip(), voice.voicesound2 = new AudioClip(), voice.voicesound3 = new AudioClip(), voice.voicesound4 = new AudioClip(), voice.voicesound5 = new AudioClip() };
 		void Kill() {
@@ -56,7 +56,7 @@ public class MotionTests : Scene {
 	}
 
 	[Fact]
-	public void J54_TruckDrivesAcrossAndBackWithOneSoundEachWayWhileTheDetectorShows() {
+	public void TruckDrivesAcrossAndBackWithOneSoundEachWayWhileTheDetectorShows() {
 		var truck = Fill(Add<moving_truck>("truck"));
 		truck.jeepsound = new AudioClip();
 		truck.jeepobject_Detect.renderer.enabled = false;
@@ -80,7 +80,7 @@ public class MotionTests : Scene {
 	}
 
 	[Fact]
-	public void J55_WalksBetweenZMinus120And120TurningItsChild() {
+	public void WalksBetweenZMinus120And120TurningItsChild() {
 		var walker = Fill(Add<WALKING_SCRIPT>("walker"));
 		walker.transform.rotation = Quaternion.Euler(0, 90, 0);
 		walker.transform.position = new Vector3(0, 0, -116);
@@ -96,7 +96,7 @@ public class MotionTests : Scene {
 	}
 
 	[Fact]
-	public void J56_RunnerWalksEveryWaypointPublishesItsPlaceThenLoadsEndstory() {
+	public void RunnerWalksEveryWaypointPublishesItsPlaceThenLoadsEndstory() {
 		var runner = Fill(Add<running_script>("runner"));
 		runner.postionpath = -2;
 		runner.fastmove_tsg = 1000;
@@ -121,7 +121,7 @@ public class MotionTests : Scene {
 	}
 
 	[Fact]
-	public void J56_AFarWaypointIsNotReachedThoughItsCoordinatesSumTheSame() {
+	public void AFarWaypointIsNotReachedThoughItsCoordinatesSumTheSame() {
 		var runner = Fill(Add<running_script>("runner"));
 		runner.postionpath = -2;
 		runner.location_2.transform.position = new Vector3(5, 0, -5);
@@ -131,7 +131,7 @@ public class MotionTests : Scene {
 	}
 
 	[Fact]
-	public void J57_LoopsWhileInloopAndLandsAtTheLandingX() {
+	public void LoopsWhileInloopAndLandsAtTheLandingX() {
 		var loop = Add<rotationloop>();
 		loop.speedRotation = 100;
 		loop.posofxatlanding = 720;
@@ -156,7 +156,7 @@ public class MotionTests : Scene {
 	}
 
 	[Fact]
-	public void J58_SwaysItsZBetweenTheLimits() {
+	public void SwaysItsZBetweenTheLimits() {
 		var sway = Add<rotate_left_right>();
 		float low = 0, high = 0;
 		for (int i = 0; i < 100; i++) {
@@ -170,7 +170,7 @@ public class MotionTests : Scene {
 	}
 
 	[Fact]
-	public void J59_J60_J61_SodaSpinsPerSecondAndTheSkyByTheSmoothedFrameTime() {
+	public void SodaSpinsPerSecondAndTheSkyByTheSmoothedFrameTime() {
 		var soda = Add<soda_rotate_script>();
 		soda.zspeedrotatedegpersecond = 45;
 		PlayerPrefs.SetInt("bomb", 1);
@@ -185,7 +185,7 @@ public class MotionTests : Scene {
 	}
 
 	[Fact]
-	public void J62_SwaysTheVisiblePlantsWithPlants13To18FiveTimesAsFar() {
+	public void SwaysTheVisiblePlantsWithPlants13To18FiveTimesAsFar() {
 		var plants = Add<plant_movement>();
 		var all = Wire(plants, "plant", 38);
 		all[1].renderer.enabled = false;
@@ -202,7 +202,7 @@ public class MotionTests : Scene {
 	}
 
 	[Fact]
-	public void J63_J64_PlacesTheCartsWhenTsgAndHidesTheTrainingCubes() {
+	public void PlacesTheCartsWhenTsgAndHidesTheTrainingCubes() {
 		var carts = Fill(Add<tsg_for_loop_check>());
 		carts.is_tsg = true;
 		carts.locatex = 12;

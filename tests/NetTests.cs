@@ -31,7 +31,7 @@ public class NetTests : Scene {
 	}
 
 	[Fact]
-	public void J38_AVisibleFrameZeroThrowsTheNetWhichASeagullLatchesAndDrags() {
+	public void AVisibleFrameZeroThrowsTheNetWhichASeagullLatchesAndDrags() {
 		var net = Net(out var frames);
 		Assert.Equal(-1, Shown(frames));
 		Assert.Equal(0.25f, net.transform.localScale.y);
@@ -67,7 +67,7 @@ public class NetTests : Scene {
 	}
 
 	[Fact]
-	public void J38_OnlyASeagullNamedExactlyLatches() {
+	public void OnlyASeagullNamedExactlyLatches() {
 		var net = Net(out _);
 		net.gameObject.SendMessage("OnTriggerEnter", Contact("seagull_control(Clone)", new Vector3(20, 30, 40)));
 		Assert.False(net.flag_targeted);
@@ -77,7 +77,7 @@ public class NetTests : Scene {
 	}
 
 	[Fact]
-	public void J39_TheSimulationStepsAndWrapsItsFramesThenResets() {
+	public void TheSimulationStepsAndWrapsItsFramesThenResets() {
 		var throw_ = Add<script_simulations>("toy");
 		throw_.gameObject.AddComponent<AudioSource>();
 		var frames = NetFrames(throw_);
@@ -108,7 +108,7 @@ public class NetTests : Scene {
 	}
 
 	[Fact]
-	public void J40_J41_RevealOnceTheOtherPassesAndTheCapturedOneGoesOnContact() {
+	public void RevealOnceTheOtherPassesAndTheCapturedOneGoesOnContact() {
 		var close = Fill(Add<if_seagull_close>("close"));
 		close.gameObject.AddComponent<Renderer>().enabled = false;
 		close.thisobject_xlocate.transform.position = new Vector3(50, 0, 0);
@@ -134,7 +134,7 @@ public class NetTests : Scene {
 	}
 
 	[Fact]
-	public void J42_SpiderPatrolsWhileTheMainObjectIsHiddenTurningAt0And40() {
+	public void SpiderPatrolsWhileTheMainObjectIsHiddenTurningAt0And40() {
 		var spider = Fill(Add<spider_move_foward>("spider"));
 		spider.transform.position = new Vector3(100, 0, 0);
 		spider.speed = 10;
@@ -153,7 +153,7 @@ public class NetTests : Scene {
 	}
 
 	[Fact]
-	public void J43_AContactSquashesTheSpiderThenRemovesItAndShowsTheObject() {
+	public void AContactSquashesTheSpiderThenRemovesItAndShowsTheObject() {
 		var squish = Fill(Add<spider_squish_on_top_colider>("spider"));
 		squish.explodeSound = new AudioClip();
 		squish.transform.position = new Vector3(1, 2, 3);

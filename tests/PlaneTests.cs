@@ -3,7 +3,7 @@ using Xunit;
 
 public class PlaneTests : Scene {
 	[Fact]
-	public void J44_AfterTheTargetPassesItDescendsThenDropsTheParachutesOnce() {
+	public void AfterTheTargetPassesItDescendsThenDropsTheParachutesOnce() {
 		var crash = Fill(Add<rigid_body>("plane"));
 		crash.transform.position = new Vector3(0, 103, 0);
 		crash.speed = 10;
@@ -28,7 +28,7 @@ public class PlaneTests : Scene {
 	}
 
 	[Fact]
-	public void J45_AContactDestroysTheCrashingPlaneAndNothingThrowsBeforeOrAfter() {
+	public void AContactDestroysTheCrashingPlaneAndNothingThrowsBeforeOrAfter() {
 		var body = new GameObject("plane body");
 		body.AddComponent<Rigidbody>();
 		plane_explode explode = null;
@@ -55,7 +55,7 @@ public class PlaneTests : Scene {
 	}
 
 	[Fact]
-	public void J46_FallsOnceThePlaneHasPassedAndGoesBelowDestroyAtY() {
+	public void FallsOnceThePlaneHasPassedAndGoesBelowDestroyAtY() {
 		var fall = Fill(Add<fall_when_nearby>("bomb"));
 		fall.transform.position = new Vector3(0, 910, 0);
 		fall.speed = 10;
@@ -71,7 +71,7 @@ public class PlaneTests : Scene {
 	}
 
 	[Fact]
-	public void J47_J48_J49_ContactsRemoveTheParachuteTheEntrantAndTheSodaWithItsSound() {
+	public void ContactsRemoveTheParachuteTheEntrantAndTheSodaWithItsSound() {
 		var parachute = Add<parchutelands>("parachute");
 		var terrain = Add<terrain_explosion>("terrain");
 		var soda = Add<soad_destroy_on_contact>("soda");
@@ -93,7 +93,7 @@ public class PlaneTests : Scene {
 	}
 
 	[Fact]
-	public void J50_J51_PlanesMoveAlongTheirOwnXAtFwdspeed() {
+	public void PlanesMoveAlongTheirOwnXAtFwdspeed() {
 		var plane = Add<wwIIplane_foward>("plane");
 		plane.fwdspeed = 4;
 		var glider = Add<foward_motion>("glider");

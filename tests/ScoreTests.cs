@@ -25,7 +25,7 @@ public class ScoreTests : Scene {
 	}
 
 	[Fact]
-	public void J16_SeedsTheFiveEntryTableAndResetRestoresIt() {
+	public void SeedsTheFiveEntryTableAndResetRestoresIt() {
 		var generator = Generator(out var names, out var totals);
 		Frames(1);
 		Assert.Equal(new[] { "Amy Wong", "Phllip Fry", "Hubert J. Farnsworth", "Leela Turanga", "John A Zoidberg" }, Texts(names));
@@ -38,7 +38,7 @@ public class ScoreTests : Scene {
 	}
 
 	[Fact]
-	public void J16_KeepsAnExistingTable() {
+	public void KeepsAnExistingTable() {
 		Table("total", "score", 50, 40, 30, 20, 10);
 		Generator(out var names, out var totals);
 		Frames(1);
@@ -58,7 +58,7 @@ public class ScoreTests : Scene {
 	}
 
 	[Fact]
-	public void J17_LiftsTheTypedNameAndScoreIntoPlaceAndLoadsEnd() {
+	public void LiftsTheTypedNameAndScoreIntoPlaceAndLoadsEnd() {
 		var entry = Entry(2500, "Zed");
 		Assert.Equal("2500", Shown(entry.score));
 		entry.highscoreupdate();
@@ -68,7 +68,7 @@ public class ScoreTests : Scene {
 	}
 
 	[Fact]
-	public void J17_ATieStaysBelowAndTsgStaysInTheScene() {
+	public void ATieStaysBelowAndTsgStaysInTheScene() {
 		var entry = Entry(2200, "Zed");
 		entry.tsg = true;
 		entry.highscoreupdate();
@@ -85,7 +85,7 @@ public class ScoreTests : Scene {
 	}
 
 	[Fact]
-	public void J18_SeedsAnEmptyTopTenSavesItAndShowsPaddedScores() {
+	public void SeedsAnEmptyTopTenSavesItAndShowsPaddedScores() {
 		string saved = PlayerPrefs.path;
 		PlayerPrefs.path = Path.GetTempFileName();
 		try {
@@ -104,7 +104,7 @@ public class ScoreTests : Scene {
 	}
 
 	[Fact]
-	public void J18_SeedsOnlyWhenEmptyOrForced() {
+	public void SeedsOnlyWhenEmptyOrForced() {
 		Table("intscore", "stringscore", 123456789, 5);
 		TopTen(out var names, out var scores);
 		Frames(1);
@@ -129,7 +129,7 @@ public class ScoreTests : Scene {
 	}
 
 	[Fact]
-	public void J19_PressedDoneInsertsShiftsSavesRedrawsThenLoadsLostGame() {
+	public void PressedDoneInsertsShiftsSavesRedrawsThenLoadsLostGame() {
 		string saved = PlayerPrefs.path;
 		PlayerPrefs.path = Path.GetTempFileName();
 		try {
@@ -153,7 +153,7 @@ public class ScoreTests : Scene {
 	}
 
 	[Fact]
-	public void J19_FirstAndLastSlotsATieAndASecondPress() {
+	public void FirstAndLastSlotsATieAndASecondPress() {
 		Ranking(1000, out _, out _).pressed_done();
 		Assert.Equal(new[] { 1000, 900, 800, 700, 600, 500, 400, 300, 200, 100 }, Ints("intscore", 10));
 		Engine.Reset();
@@ -176,7 +176,7 @@ public class ScoreTests : Scene {
 	}
 
 	[Fact]
-	public void J19_StartLastLevelResetsTheRunAndLoadsLevelSelect() {
+	public void StartLastLevelResetsTheRunAndLoadsLevelSelect() {
 		var ranking = Ranking(650, out _, out _);
 		PlayerPrefs.SetInt("target_bonus", 3);
 		PlayerPrefs.SetInt("highscore", 9);
@@ -188,7 +188,7 @@ public class ScoreTests : Scene {
 	}
 
 	[Fact]
-	public void J20_ShowsTheNamedScoreOfEachSlotAboveZero() {
+	public void ShowsTheNamedScoreOfEachSlotAboveZero() {
 		var loader = Add<load_scores>();
 		var slots = Wire(loader, "score", 10);
 		PlayerPrefs.SetInt("score2", 5);
@@ -201,7 +201,7 @@ public class ScoreTests : Scene {
 	}
 
 	[Fact]
-	public void J21_PadsTheScoreAndALaterLevelStartsFromThePlayerScore() {
+	public void PadsTheScoreAndALaterLevelStartsFromThePlayerScore() {
 		PlayerPrefs.SetInt("player1_score", 450);
 		var fifth = Add<update_5th>();
 		fifth.score_string = Label();

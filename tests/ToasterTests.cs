@@ -41,7 +41,7 @@ public class ToasterTests : Scene {
 	}
 
 	[Fact]
-	public void J35_J36_ClickedOnTheToastBrownsThenAutoOffPushesAndSpinsIt() {
+	public void ClickedOnTheToastBrownsThenAutoOffPushesAndSpinsIt() {
 		toaster.timed = 2.95f;
 		toaster.gameObject.SendMessage("OnMouseDown");
 		Assert.True(toaster.power);
@@ -70,7 +70,7 @@ public class ToasterTests : Scene {
 	}
 
 	[Fact]
-	public void J35_ASecondClickTurnsThePowerOffAfterATenthOfASecond() {
+	public void ASecondClickTurnsThePowerOffAfterATenthOfASecond() {
 		toaster.gameObject.SendMessage("OnMouseDown");
 		Frames(5, 0.1f);
 		toaster.gameObject.SendMessage("OnMouseDown");
@@ -84,7 +84,7 @@ public class ToasterTests : Scene {
 	}
 
 	[Fact]
-	public void J36_BurnTexturesFollowTheRedAndSmokeStartsBelow0_4() {
+	public void BurnTexturesFollowTheRedAndSmokeStartsBelow0_4() {
 		toast.renderer.material.color = new Color(0.79f, 0.79f, 0.79f);
 		Stay(1);
 		Assert.Same(burns[1], toast.renderer.material.mainTexture);
@@ -99,7 +99,7 @@ public class ToasterTests : Scene {
 	}
 
 	[Fact]
-	public void J37_AClickReturnsTheToastToItsStart() {
+	public void AClickReturnsTheToastToItsStart() {
 		var start = new GameObject("start").transform;
 		start.position = new Vector3(1, 2, 3);
 		start.rotation = Quaternion.Euler(0, 30, 0);
