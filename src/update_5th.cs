@@ -27,8 +27,9 @@ public class update_5th : MonoBehaviour {
 		{
 			count = 0;
 			string temporalstring = tempscore.GetComponent<Text>().text;
-			for (; (temporalstring).Length < 8; temporalstring = "0" + temporalstring)
+			while (temporalstring.Length < 8)
 			{
+				temporalstring = "0" + temporalstring;
 			}
 
 			score_string.GetComponent<Text>().text = temporalstring;
