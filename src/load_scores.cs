@@ -33,53 +33,53 @@ public virtual void Start () {
     // _string key. An unset key reads as 0 and leaves the label as it is.
     if(PlayerPrefs.GetInt ("score1") > 0)
    {
-       Text TEXT_LOAD_SCORE1 = score1.GetComponent(typeof(Text)) as Text;
-        TEXT_LOAD_SCORE1.text = PlayerPrefs.GetString ("score1_string");
+       Text scoreText = score1.GetComponent(typeof(Text)) as Text;
+        scoreText.text = PlayerPrefs.GetString ("score1_string");
    }
     if(PlayerPrefs.GetInt ("score2") > 0)
    {
-       Text TEXT_LOAD_SCORE1 = score2.GetComponent(typeof(Text)) as Text;
-       TEXT_LOAD_SCORE1.text = PlayerPrefs.GetString ("score2_string");
+       Text scoreText = score2.GetComponent(typeof(Text)) as Text;
+       scoreText.text = PlayerPrefs.GetString ("score2_string");
    }
     if(PlayerPrefs.GetInt ("score3") > 0)
    {
-       Text TEXT_LOAD_SCORE1 = score3.GetComponent(typeof(Text)) as Text;
-       TEXT_LOAD_SCORE1.text = PlayerPrefs.GetString ("score3_string");
+       Text scoreText = score3.GetComponent(typeof(Text)) as Text;
+       scoreText.text = PlayerPrefs.GetString ("score3_string");
    }
      if(PlayerPrefs.GetInt ("score4") > 0)
    {
-       Text TEXT_LOAD_SCORE1 = score4.GetComponent(typeof(Text)) as Text;
-       TEXT_LOAD_SCORE1.text = PlayerPrefs.GetString ("score4_string");
+       Text scoreText = score4.GetComponent(typeof(Text)) as Text;
+       scoreText.text = PlayerPrefs.GetString ("score4_string");
    }
     if(PlayerPrefs.GetInt ("score5") > 0)
    {
-       Text TEXT_LOAD_SCORE1 = score5.GetComponent(typeof(Text)) as Text;
-       TEXT_LOAD_SCORE1.text = PlayerPrefs.GetString ("score5_string");
+       Text scoreText = score5.GetComponent(typeof(Text)) as Text;
+       scoreText.text = PlayerPrefs.GetString ("score5_string");
    }
     if(PlayerPrefs.GetInt ("score6") > 0)
    {
-       Text TEXT_LOAD_SCORE1 = score6.GetComponent(typeof(Text)) as Text;
-       TEXT_LOAD_SCORE1.text = PlayerPrefs.GetString ("score6_string");
+       Text scoreText = score6.GetComponent(typeof(Text)) as Text;
+       scoreText.text = PlayerPrefs.GetString ("score6_string");
    }
     if(PlayerPrefs.GetInt ("score7") > 0)
    {
-       Text TEXT_LOAD_SCORE1 = score7.GetComponent(typeof(Text)) as Text;
-       TEXT_LOAD_SCORE1.text = PlayerPrefs.GetString ("score7_string");
+       Text scoreText = score7.GetComponent(typeof(Text)) as Text;
+       scoreText.text = PlayerPrefs.GetString ("score7_string");
    }
     if(PlayerPrefs.GetInt ("score8") > 0)
    {
-       Text TEXT_LOAD_SCORE1 = score8.GetComponent(typeof(Text)) as Text;
-       TEXT_LOAD_SCORE1.text = PlayerPrefs.GetString ("score8_string");
+       Text scoreText = score8.GetComponent(typeof(Text)) as Text;
+       scoreText.text = PlayerPrefs.GetString ("score8_string");
    }
     if(PlayerPrefs.GetInt ("score9") > 0)
    {
-       Text TEXT_LOAD_SCORE1 = score9.GetComponent(typeof(Text)) as Text;
-       TEXT_LOAD_SCORE1.text = PlayerPrefs.GetString ("score9_string");
+       Text scoreText = score9.GetComponent(typeof(Text)) as Text;
+       scoreText.text = PlayerPrefs.GetString ("score9_string");
    }
     if(PlayerPrefs.GetInt ("score10") > 0)
    {
-       Text TEXT_LOAD_SCORE1 = score10.GetComponent(typeof(Text)) as Text;
-       TEXT_LOAD_SCORE1.text = PlayerPrefs.GetString ("score10_string");
+       Text scoreText = score10.GetComponent(typeof(Text)) as Text;
+       scoreText.text = PlayerPrefs.GetString ("score10_string");
    }
 	
 }

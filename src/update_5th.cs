@@ -26,13 +26,13 @@ public class update_5th : MonoBehaviour {
 		if (count > 5)
 		{
 			count = 0;
-			string temporalstring = tempscore.GetComponent<Text>().text;
-			while (temporalstring.Length < 8)
+			string paddedScore = tempscore.GetComponent<Text>().text;
+			while (paddedScore.Length < 8)
 			{
-				temporalstring = "0" + temporalstring;
+				paddedScore = "0" + paddedScore;
 			}
 
-			score_string.GetComponent<Text>().text = temporalstring;
+			score_string.GetComponent<Text>().text = paddedScore;
 		}
 	}
 
